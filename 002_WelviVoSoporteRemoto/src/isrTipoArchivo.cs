@@ -25,6 +25,28 @@ namespace WelviVo.SoporteRemoto
 		/// <summary>
 		/// Catalogo sits far apart from the file kinds, so ranges over 0 to 19 do not include it.
 		/// </summary>
-		Catalogo = 10001
+		Catalogo = 10001,
+		/// <summary>
+		/// Nombres con los que el cliente usa los mismos valores.
+		/// </summary>
+		BaseDatos = BD,
+		Imagen = IMG,
+		Plantilla = IPL,
+		Ayuda = DOCSHELP,
+		Mapa = MAPAS,
+		Bibliografia = DOCSBIBLIO,
+		ImagenIdentificacion = IPLIMG,
+		ImagenIdentificacionTipoA = IPLIMG_A,
+		ImagenIdentificacionTipoC = IPLIMG_C,
+		ImagenIdentificacionTipoH = IPLIMG_H,
+		ImagenIdentificacionTipoL = IPLIMG_L,
+		ImagenIdentificacionTipoM = IPLIMG_M,
+		ImagenIdentificacionTipoN = IPLIMG_N,
+		ImagenIdentificacionTipoPD = IPLIMG_PD,
+		ImagenIdentificacionTipoPI = IPLIMG_PI,
+		ImagenIdentificacionTipoR = IPLIMG_R,
+		ImagenIdentificacionTipoS = IPLIMG_S,
+		ImagenIdentificacionTipoT = IPLIMG_T,
+		ImagenIdentificacionTipoY = IPLIMG_Y
 	}
 }

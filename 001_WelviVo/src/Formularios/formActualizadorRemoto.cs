@@ -177,10 +177,10 @@ namespace WelviVo.Formularios
                     switch (comboboxIdioma.SelectedIndex)
                     {
                         case 0:
-                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.PlantillaIPL);
+                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.Plantilla);
                             break;
                         case 1:
-                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.PlantillaIPL, Utilidades.Recursos.GestorRecursos.IdiomasMultiseleccion());
+                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.Plantilla, Utilidades.Recursos.GestorRecursos.IdiomasMultiseleccion());
                             break;
                     }
                     break;
@@ -201,20 +201,20 @@ namespace WelviVo.Formularios
                     switch (comboboxIdioma.SelectedIndex)
                     {
                         case 0:
-                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.AyudaIPL);
+                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.Ayuda);
                             break;
                         case 1:
-                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.AyudaIPL, Utilidades.Recursos.GestorRecursos.IdiomasMultiseleccion());
+                            m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.Ayuda, Utilidades.Recursos.GestorRecursos.IdiomasMultiseleccion());
                             break;
                     }
                     break;
 
                 case 5:
-                    m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.MapaGeoIPLPuntoMuestreo);
+                    m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.Mapa);
                     break;
 
                 case 6:
-                    m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.BibliografiaIPLPuntoMuestreo);
+                    m_dttArchivosActualizacion = gsrServicio.ListaArchivosRemotosTipo(SoporteRemoto.isrTipoArchivo.Bibliografia);
                     break;
 
                 case 7:
@@ -284,19 +284,19 @@ namespace WelviVo.Formularios
                         strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.BaseDatos).ToString();
                         break;
                     case 2: // Plantillas IPL
-                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.PlantillaIPL).ToString();
+                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.Plantilla).ToString();
                         break;
                     case 3: // Imágenes
                         strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.Imagen).ToString();
                         break;
                     case 4: // Ayudas IPL
-                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.AyudaIPL).ToString();
+                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.Ayuda).ToString();
                         break;
                     case 5: // Mapas IPL Punto de Muestreo
-                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.MapaGeoIPLPuntoMuestreo).ToString();
+                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.Mapa).ToString();
                         break;
                     case 6: // Bibliografía IPL Punto de Muestreo
-                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.BibliografiaIPLPuntoMuestreo).ToString();
+                        strFiltro = "TipoArchivo=" + Convert.ToInt32(SoporteRemoto.isrTipoArchivo.Bibliografia).ToString();
                         break;
                     case 7: // Imágenes de identificación por tipos
                         // This range relies on the identification image types being numbered
@@ -350,19 +350,19 @@ namespace WelviVo.Formularios
                         case SoporteRemoto.isrTipoArchivo.BaseDatos:
                             strRutaLocal = WelviVo.Utilidades.Gestor.GestorWelviVo.RutaCarpetaBaseDatos() + Path.DirectorySeparatorChar + dtrArchivoActualizacion["NombreArchivo"].ToString();
                             break;
-                        case SoporteRemoto.isrTipoArchivo.PlantillaIPL:
+                        case SoporteRemoto.isrTipoArchivo.Plantilla:
                             strRutaLocal = WelviVo.Utilidades.Gestor.GestorWelviVo.RutaCarpetaPlantillasIdioma(dtrArchivoActualizacion["Idioma"].ToString()) + Path.DirectorySeparatorChar + dtrArchivoActualizacion["NombreArchivo"].ToString();
                             break;
-                        case SoporteRemoto.isrTipoArchivo.AyudaIPL:
+                        case SoporteRemoto.isrTipoArchivo.Ayuda:
                             strRutaLocal = WelviVo.Utilidades.Gestor.GestorWelviVo.RutaCarpetaAyudaIdioma(dtrArchivoActualizacion["Idioma"].ToString()) + Path.DirectorySeparatorChar + dtrArchivoActualizacion["NombreArchivo"].ToString();
                             break;
                         case SoporteRemoto.isrTipoArchivo.Imagen:
                             strRutaLocal = WelviVo.Utilidades.Gestor.GestorWelviVo.RutaCarpetaImagenesIdioma(dtrArchivoActualizacion["Idioma"].ToString()) + Path.DirectorySeparatorChar + dtrArchivoActualizacion["NombreArchivo"].ToString();
                             break;
-                        case SoporteRemoto.isrTipoArchivo.BibliografiaIPLPuntoMuestreo:
+                        case SoporteRemoto.isrTipoArchivo.Bibliografia:
                             strRutaLocal = WelviVo.Utilidades.Gestor.GestorWelviVo.RutaCarpetaBibliografiaDefecto() + Path.DirectorySeparatorChar + dtrArchivoActualizacion["NombreArchivo"].ToString();
                             break;
-                        case SoporteRemoto.isrTipoArchivo.MapaGeoIPLPuntoMuestreo:
+                        case SoporteRemoto.isrTipoArchivo.Mapa:
                             strRutaLocal = WelviVo.Utilidades.Gestor.GestorWelviVo.RutaCarpetaMapasDefecto() + Path.DirectorySeparatorChar + dtrArchivoActualizacion["NombreArchivo"].ToString();
                             break;
                         case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoA:
@@ -472,11 +472,11 @@ namespace WelviVo.Formularios
                         lviArchivo.SubItems[columnheaderTipoArchivo.Index].Text = Utilidades.Recursos.GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoBD");
                         lviArchivo.ImageIndex = 0;
                         break;
-                    case SoporteRemoto.isrTipoArchivo.PlantillaIPL:
+                    case SoporteRemoto.isrTipoArchivo.Plantilla:
                         lviArchivo.SubItems[columnheaderTipoArchivo.Index].Text = Utilidades.Recursos.GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoIPL");
                         lviArchivo.ImageIndex = 1;
                         break;
-                    case SoporteRemoto.isrTipoArchivo.AyudaIPL:
+                    case SoporteRemoto.isrTipoArchivo.Ayuda:
                         lviArchivo.SubItems[columnheaderTipoArchivo.Index].Text = Utilidades.Recursos.GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoDOCHELP");
                         lviArchivo.ImageIndex = 2;
                         break;
@@ -484,11 +484,11 @@ namespace WelviVo.Formularios
                         lviArchivo.SubItems[columnheaderTipoArchivo.Index].Text = Utilidades.Recursos.GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoIMG");
                         lviArchivo.ImageIndex = 3;
                         break;
-                    case SoporteRemoto.isrTipoArchivo.BibliografiaIPLPuntoMuestreo:
+                    case SoporteRemoto.isrTipoArchivo.Bibliografia:
                         lviArchivo.SubItems[columnheaderTipoArchivo.Index].Text = Utilidades.Recursos.GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoDOCBIBLIO");
                         lviArchivo.ImageIndex = 6;
                         break;
-                    case SoporteRemoto.isrTipoArchivo.MapaGeoIPLPuntoMuestreo:
+                    case SoporteRemoto.isrTipoArchivo.Mapa:
                         lviArchivo.SubItems[columnheaderTipoArchivo.Index].Text = Utilidades.Recursos.GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoMAPA");
                         lviArchivo.ImageIndex = 7;
                         break;

@@ -12,19 +12,8 @@ using WelviVo.Utilidades;
 using WelviVo.Utilidades.Gestor;
 using WelviVo.Utilidades.Recursos;
 using WelviVo.Utilidades.SQLDB;
-using WelviVo.Utilidades.OLEDB;
 
-using WelviVo.Utilidades.Estructuras;
 
-using WelviVo.Formularios.Consultas;
-using WelviVo.Formularios.Listados;
-using WelviVo.Formularios.Editores;
-using WelviVo.Formularios.Integracion;
-using WelviVo.Formularios.Parametros;
-using WelviVo.Formularios.Asistentes.Datos;
-using WelviVo.Formularios.Resultados;
-using WelviVo.Formularios.Tablas;
-using WelviVo.Formularios.Geoestadistica;
 #endregion
 
 namespace WelviVo.Formularios

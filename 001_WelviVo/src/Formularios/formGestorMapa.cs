@@ -80,7 +80,7 @@ namespace WelviVo.Formularios
                 if (bolServidor)
                 {
                     remoto = new GestorSoporteRemoto();
-                    bolMapa = remoto.ExisteArchivo(Mapa + ".jpg", isrTipoArchivo.isrTipoArchivoImagen , string.Empty ,false);
+                    bolMapa = remoto.ExisteArchivo(Mapa + ".jpg", isrTipoArchivo.Mapa , string.Empty ,false);
                 }
 
                 // Modifica los controles del formulario en función de los datos recuperados
@@ -193,7 +193,7 @@ namespace WelviVo.Formularios
 
                 // The picture is refreshed only if the update reports success and the file then
                 // exists at the expected local path.
-                if (remoto.ActualizaArchivo(Mapa + ".jpg", (isrTipoArchivo.isrTipoArchivoImagen), string.Empty, out intResultado, out strMensaje))
+                if (remoto.ActualizaArchivo(Mapa + ".jpg", (isrTipoArchivo.Mapa), string.Empty, out intResultado, out strMensaje))
                 {
                     string strRutaMapa = GestorWelviVo.RutaCarpetaMapasDefecto() + Path.DirectorySeparatorChar + Mapa + ".jpg"; 
 

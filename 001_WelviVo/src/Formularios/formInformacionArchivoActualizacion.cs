@@ -55,40 +55,40 @@ namespace WelviVo.Formularios
 			set
 			{
 				m_tipoArchivo = value;
-				// isrta_Desconocido and any kind not listed leave the label with its designer
+				// Undef and any kind not listed leave the label with its designer
 				// text. All identification image subkinds share one caption.
 				switch (m_tipoArchivo)
 				{
-                    case SoporteRemoto.isrTipoArchivo.isrta_BasedeDatos:
+                    case SoporteRemoto.isrTipoArchivo.BaseDatos:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoBD");
 						break;
-					case SoporteRemoto.isrTipoArchivo.isrta_DocumentoIPL:
+					case SoporteRemoto.isrTipoArchivo.Plantilla:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoIPL");
 						break;
-                    case SoporteRemoto.isrTipoArchivo.isrta_DocumentoDOCHELP:
+                    case SoporteRemoto.isrTipoArchivo.Ayuda:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoDOCHELP");
 						break;
-					case SoporteRemoto.isrTipoArchivo.isrta_ImagenInventario:
+					case SoporteRemoto.isrTipoArchivo.Imagen:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoIMG");
 						break;
-                    case SoporteRemoto.isrTipoArchivo.isrta_DocumentoDOCBiblio:
+                    case SoporteRemoto.isrTipoArchivo.Bibliografia:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoDOCBIBLIO");
                         break;
-                    case SoporteRemoto.isrTipoArchivo.isrta_DocumentoMapa:
+                    case SoporteRemoto.isrTipoArchivo.Mapa:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoMAPA");
 						break;
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoA:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoC:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoH:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoL:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoM:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoN:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoPD:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoPI:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoR:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoS:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoT:
-                    case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoY:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoA:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoC:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoH:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoL:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoM:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoN:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoPD:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoPI:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoR:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoS:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoT:
+                    case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoY:
                         labelTipoArchivo.Text = GestorRecursos.CadenaTexto("ActualizadorRemoto_TipoArchivoIPLIMG");
 						break;
 				}
@@ -101,7 +101,7 @@ namespace WelviVo.Formularios
 
 		private string m_strArchivo = string.Empty;
 		private string m_strIdioma = string.Empty;
-		private SoporteRemoto.isrTipoArchivo m_tipoArchivo = SoporteRemoto.isrTipoArchivo.isrta_Desconocido;
+		private SoporteRemoto.isrTipoArchivo m_tipoArchivo = SoporteRemoto.isrTipoArchivo.Undef;
 		private DateTime m_fechaServidor = DateTime.MinValue;
 		private DateTime m_fechaLocal = DateTime.MinValue;
 		private SplitContainer splitcontainerArchivo;
@@ -228,63 +228,63 @@ namespace WelviVo.Formularios
 			// enum must also get a case here, or its local copy is always reported as missing.
 			switch (TipoArchivo)
             {
-				case SoporteRemoto.isrTipoArchivo.isrta_BasedeDatos:
+				case SoporteRemoto.isrTipoArchivo.BaseDatos:
 					strArchivoLocal = GestorWelviVo.RutaCarpetaBaseDatos() + System.IO.Path.DirectorySeparatorChar + Archivo;
 					break;
-                case SoporteRemoto.isrTipoArchivo.isrta_DocumentoIPL:
+                case SoporteRemoto.isrTipoArchivo.Plantilla:
 					strArchivoLocal = GestorWelviVo.RutaCarpetaPlantillasIdioma(Idioma) + System.IO.Path.DirectorySeparatorChar + Archivo;
 					break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenInventario:
+                case SoporteRemoto.isrTipoArchivo.Imagen:
 					strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdioma(Idioma) + System.IO.Path.DirectorySeparatorChar + Archivo;
 					break;
-                case SoporteRemoto.isrTipoArchivo.isrta_DocumentoDOCHELP:
+                case SoporteRemoto.isrTipoArchivo.Ayuda:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaAyudaIdioma(Idioma) + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_DocumentoDOCBiblio:
+                case SoporteRemoto.isrTipoArchivo.Bibliografia:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaBibliografiaDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_DocumentoMapa:
+                case SoporteRemoto.isrTipoArchivo.Mapa:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaMapasDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoA:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoA:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoADefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoC:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoC:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoCDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoH:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoH:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoHDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoL:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoL:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoLDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoM:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoM:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoMDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoN:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoN:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoNDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoPD:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoPD:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoPDDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoPI:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoPI:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoPIDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoR:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoR:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoRDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoS:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoS:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoSDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoT:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoT:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoTDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
-                case SoporteRemoto.isrTipoArchivo.isrta_ImagenIdentificacionTipoY:
+                case SoporteRemoto.isrTipoArchivo.ImagenIdentificacionTipoY:
                     strArchivoLocal = GestorWelviVo.RutaCarpetaImagenesIdentificacionTipoYDefecto() + System.IO.Path.DirectorySeparatorChar + Archivo;
                     break;
 			}
 			// An empty path means the file kind matched no case below (for example
-			// isrta_Desconocido). In that case the local labels keep their designer text and
+			// Undef). In that case the local labels keep their designer text and
 			// m_fechaLocal keeps its initial DateTime.MinValue, which the comparison then reads as
 			// "local file missing".
 			if (strArchivoLocal.Length > 0)

@@ -16,7 +16,6 @@ using WelviVo.Utilidades.Recursos;
 using WelviVo.Utilidades.Medidas;
 using WelviVo.Utilidades.SQLDB;
 using WelviVo.Utilidades.Encriptacion;
-using WelviVo.Utilidades.Ficheros;
 using WelviVo.Utilidades.Identificacion;
 
 namespace WelviVo.Formularios

@@ -93,6 +93,16 @@ namespace WelviVo.Utilidades.Medidas
         public static NumberFormatInfo FormatoLocal = CultureInfo.CurrentCulture.NumberFormat;
         public static NumberFormatInfo FormatoInvariante = CultureInfo.InvariantCulture.NumberFormat;
 
+        /// <summary>
+        /// Patrón numérico de las medidas (sin separador de miles), con los decimales de la cultura local.
+        /// </summary>
+        public static string Formato = PatronFormatoNumerico(false);
+
+        /// <summary>
+        /// Valor inicial de una medida pendiente de introducir; es negativo para distinguirlo de cualquier medida.
+        /// </summary>
+        public const int ValorInicio = -1;
+
         #endregion Estructuras de Formato Local.
 
         #region ...

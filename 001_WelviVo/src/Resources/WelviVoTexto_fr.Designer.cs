@@ -1,0 +1,24 @@
+namespace WelviVo.Resources {
+    /// <summary>
+    ///   Clase de recursos fuertemente tipada de los textos del programa (WelviVoTexto_fr.resx).
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class WelviVoTexto_fr {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        /// <summary>
+        ///   Devuelve la instancia de ResourceManager almacenada en caché que usa esta clase.
+        /// </summary>
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("WelviVo.Resources.WelviVoTexto_fr", typeof(WelviVoTexto_fr).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}
