@@ -333,7 +333,7 @@ namespace WelviVo
                         {
                             // A null token throws here. The catch then hides it and the result is
                             // false.
-                            bolOperacionCorrecta = SoporteActualizacionSilenciosaBaseDatosIdentificacion(testigoActualizacionRemota.ActualizacionBDRequerida, testigoActualizacionRemota.EjecutarActualizadorIndependienteFallo);
+                            bolOperacionCorrecta = SoporteActualizacionSilenciosaBaseDatosIdentificacion(testigoActualizacionRemota.ActualizacionBDDiferida, testigoActualizacionRemota.EjecutarActualizadorIndependienteFallo);
                         }
                     }
                     catch

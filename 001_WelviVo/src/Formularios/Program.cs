@@ -228,7 +228,9 @@ namespace WelviVo.Formularios
                 //
                 Thread ActuCatalogo = new Thread(new ThreadStart(EvaluaCatalogo));
                 // The catalogue update runs in the background while the main form opens. Its
-                // progress is reported through the shared witness.
+                // progress is reported through the shared witness, marked before the thread
+                // starts so that the main form always sees it.
+                testigoActualizacionRemota.ActualizacionCatalogoEnCurso = true;
                 ActuCatalogo.Start();
                 // Si la operativa online está activada y no hemos realizado una inicialización remota previa, lanzo una actualización de base de datos
                 // Control de excesión del ejecutable principal de WelviVo: 07-01-12 => hacer cumplir con mayor precisión lo previsto 
@@ -236,6 +238,9 @@ namespace WelviVo.Formularios
                 if (!testigoActualizacionRemota.InicializacionRemotaObligatoria && Settings.Default.CargaBaseDatosObligatoria)
                 {
                     Thread ActuBDatos = new Thread(new ThreadStart(CargaBaseDatosObligatoria));
+                    // Set before the thread starts, so the main form can see that a database
+                    // update is running.
+                    testigoActualizacionRemota.ActualizacionBDRequerida = true;
                     ActuBDatos.Start();
                 }
                 Application.Run(new frmPrincipal(testigoActualizacionRemota));
@@ -250,16 +255,12 @@ namespace WelviVo.Formularios
         private static void CargaBaseDatosObligatoria()
         {
             GestorSoporteRemoto SoporteRemoto = new GestorSoporteRemoto();
-            // Sets the flags before the silent update starts, so the main form can see that a
-            // database update is running.
-            testigoActualizacionRemota.ActualizacionBDRequerida = true;
             testigoActualizacionRemota.EjecutarActualizadorIndependienteFallo = Settings.Default.ActualizacionIndependienteFalloSegundoPlano;
             SoporteRemoto.ActualizacionSilenciosaBaseDatosIdentificacion(testigoActualizacionRemota);
         }
 
         private static void EvaluaCatalogo()
         {
-            testigoActualizacionRemota.ActualizacionCatalogoEnCurso = true;
             GestorSoporteRemoto SoporteRemoto = new GestorSoporteRemoto();
             SoporteRemoto.ActualizacionCatalogoRemoto();
             testigoActualizacionRemota.ActualizacionCatalogoFinalizada();

@@ -64,6 +64,11 @@ namespace WelviVo.Formularios
             //Salva el testigo de actualizaciones
             m_testigoActualizacionRemota = testigoActualizacionRemota;
 
+            //Establece el evento de notificación de finalización de actualización del catálogo, del que
+            //depende la actualización automática (también la inicialización remota obligatoria)
+            if (m_testigoActualizacionRemota != null)
+                m_testigoActualizacionRemota.FinActualizacionCatalogo += new OnFinActualizacion(m_testigoActualizacionRemota_FinActualizacionCatalogo);
+
             //Si se está realizando una actualización remota
             if ((m_testigoActualizacionRemota != null) &&
                 (m_testigoActualizacionRemota.ActualizacionBDRequerida == true))
@@ -73,9 +78,6 @@ namespace WelviVo.Formularios
 
                 //Establece el evento de notificación de finalización de actualización
                 m_testigoActualizacionRemota.FinActualizacion += new OnFinActualizacion(m_testigoActualizacionRemota_FinActualizacion);
-
-                //Establece el evento de notificación de finalización de actualización por parte del formulario
-                m_testigoActualizacionRemota.FinActualizacionCatalogo += new OnFinActualizacion(m_testigoActualizacionRemota_FinActualizacionCatalogo);
 
                 //Si la actualización no es diferida y forma parte del proceso del inicialización del aplicativo
                 if (m_testigoActualizacionRemota.ActualizacionBDDiferida == false)
@@ -620,8 +622,9 @@ namespace WelviVo.Formularios
             else
             {
                 //Inicia el proceso de actualización remota (en caso configurado en el arranque
-                //y con dependencia de activación habilitada o deshabilitada)
-                ActualizacionAutomatica(true);
+                //y con dependencia de activación habilitada o deshabilitada dependiendo de si forma parte
+                //del inicio aplicativo)
+                ActualizacionAutomatica(!m_testigoActualizacionRemota.InicializacionRemotaObligatoria);
             }//else if (this.InvokeRequired == true)
         }
 
