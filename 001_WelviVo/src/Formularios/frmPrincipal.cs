@@ -1121,7 +1121,7 @@ namespace WelviVo.Formularios
                     {
                         // Forms are excluded here by Name. This form itself is closed separately
                         // after the loop.
-                        if (frm.Name != "formPrincipal")
+                        if (frm.Name != "frmPrincipal")
                             arrOpenForms.Add(frm);
                     }//foreach (Form frm in System.Windows.Forms.Application.OpenForms)
 

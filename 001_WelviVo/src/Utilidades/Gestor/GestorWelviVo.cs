@@ -598,7 +598,7 @@ namespace WelviVo.Utilidades.Gestor
         }
 
         /// <summary>
-        /// Comprueba que existen las carpetas de la aplicación y de cada idioma, creándolas si faltan
+        /// Comprueba que existen las carpetas de la aplicación, de las imágenes de identificación y de cada idioma, creándolas si faltan
         /// </summary>
         public static void EvaluaRutaCarpetasAplicacion(DataTable dttIdiomas)
         {
@@ -611,6 +611,10 @@ namespace WelviVo.Utilidades.Gestor
             EvaluaRutaCarpetaImagenes();
             EvaluaRutaCarpetaPlantillas();
             EvaluaRutaCarpetaMapas();
+
+            // Las carpetas de las imágenes de identificación (IPLIMG\<tipo de pez>), donde se descargan
+            foreach (TipoPez tipoPez in Enum.GetValues(typeof(TipoPez)))
+                Directory.CreateDirectory(RutaImagenesPlantillaInterna(tipoPez));
 
             // A null table or one with no rows skips the per-language folders, while the base
             // folders are still ensured. The BIN folder is not part of this sequence.
