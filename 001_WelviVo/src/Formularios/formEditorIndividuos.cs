@@ -64,7 +64,9 @@ namespace WelviVo.Formularios
                 if (m_bolNuevoArchivo)
                 {
                     // A new file shows the name textbox instead of the name label, and disables
-                    // "save as" and reassignment until the file exists.
+                    // "save as" and reassignment until the file exists. Only one panel can be
+                    // collapsed: the designer collapses the textbox one, so it is opened first.
+                    splitcontainerNombreArchivo.Panel1Collapsed = false;
                     splitcontainerNombreArchivo.Panel2Collapsed = true;
                     buttonGuardarComo.Enabled = false;
                     buttonReasignarPlantilla.Enabled = false;

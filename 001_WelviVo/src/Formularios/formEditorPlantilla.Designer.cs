@@ -131,6 +131,8 @@ namespace WelviVo.Formularios
                 }
                 else
                 {
+                    // Sólo un panel puede estar plegado: el diseñador pliega el de la etiqueta
+                    splitcontainerNombrePlantilla.Panel2Collapsed = false;
                     splitcontainerNombrePlantilla.Panel1Collapsed = true;
                     buttonGuardarComo.Enabled = true;
                 }
