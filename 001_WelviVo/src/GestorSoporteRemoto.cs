@@ -2519,6 +2519,26 @@ namespace WelviVo
                     {
                         try
                         {
+                            // Las bases de datos que faltan o son anteriores a las del servidor
+                            foreach (DataRow liodataRow in lioDataTable.Select("TipoArchivo=" + ((int)isrTipoArchivo.BaseDatos).ToString()))
+                            {
+                                FileInfo lioFileInfoLocal = new FileInfo(GestorWelviVo.RutaCarpetaBaseDatos() + Path.DirectorySeparatorChar + liodataRow["NombreArchivo"].ToString());
+                                if ((!lioFileInfoLocal.Exists) || (lioFileInfoLocal.LastWriteTimeUtc < DateTime.Parse(liodataRow["FechaModificacionArchivo"].ToString()).ToUniversalTime()))
+                                {
+                                    DataRow lioDataRow = lioDataTable.NewRow();
+                                    lioDataRow.ItemArray = liodataRow.ItemArray;
+                                    m_resumenActualizacionAutomatica.BaseDatosPendiente.Add(lioDataRow);
+                                    m_resumenActualizacionAutomatica.ArchivosPendientes += 1;
+                                    m_resumenActualizacionAutomatica.BytesPendientes += int.Parse(lioDataRow["TamañoArchivo"].ToString());
+                                }
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            strMensajeError = e.Message;
+                        }
+                        try
+                        {
                             // Help, templates and images are taken only in the default language.
                             // Bibliography, maps and identification images are taken in every
                             // language the catalogue lists.
