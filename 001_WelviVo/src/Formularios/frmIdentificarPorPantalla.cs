@@ -2082,8 +2082,6 @@ namespace WelviVo.Formularios
         /// <param name="e">Parámetros del evento.</param>
         private void dgrMedidas_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
-            // Ontiene la medida en curso.
-            int intMedidaEnCurso = (int)MedidasNecesarias.Rows[e.RowIndex]["medida_id"];
         }
 
         /// <summary>

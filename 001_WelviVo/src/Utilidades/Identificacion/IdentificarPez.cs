@@ -460,8 +460,7 @@ namespace WelviVo.Utilidades.Identificacion
                               // Ecuacion: medida dividida entre medida 1 multiplicado por primer coeficiente de la función de desviación
                 }
 
-                // A deviation of zero or less is skipped here. The candidate checks use >= 0
-                // instead, so a zero deviation there divides by zero and gives infinity or NaN.
+                // A deviation of zero or less is skipped here, as in the candidate checks.
                 if (Medida.Desviacion > 0.0 && Medida.Aplicable)
                 {
                     double dblProporcionada = (double)MedidasProporcionadas[intMedidaId];
@@ -543,7 +542,7 @@ namespace WelviVo.Utilidades.Identificacion
                             // Ecuacion: medida dividida entre medida 1 multiplicado por primer coeficiente de la función de desviación
                         }
 
-                        if (Medida.Desviacion >= 0.0 && Medida.Aplicable)
+                        if (Medida.Desviacion > 0.0 && Medida.Aplicable)
                         {
                             double dblProporcionada = (double)MedidasProporcionadas[intMedidaId];
                             double dblDesviada = Math.Abs((dblProporcionada - Medida.Media) / Medida.Desviacion);
@@ -589,7 +588,7 @@ namespace WelviVo.Utilidades.Identificacion
                                       // Ecuacion: medida dividida entre medida 1 multiplicado por primer coeficiente de la función de desviación
                         }
 
-                        if (Medida.Desviacion >= 0.0 && Medida.Aplicable)
+                        if (Medida.Desviacion > 0.0 && Medida.Aplicable)
                         {
                             double dblProporcionada = (double)MedidasProporcionadas[intMedidaId];
                             double dblDesviada = Math.Abs((dblProporcionada - Medida.Media) / Medida.Desviacion);
