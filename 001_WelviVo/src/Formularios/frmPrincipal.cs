@@ -1208,10 +1208,10 @@ namespace WelviVo.Formularios
             //Si existe abortar el thread actual
             if (m_procesoActualizacionRemota != null)
             {
-                // Abort is attempted only while the thread is alive and running. If it has already
-                // finished, or is in another state, the click only resets the panel and re-enables
-                // the menus.
-                if ((m_procesoActualizacionRemota.IsAlive == true) && (m_procesoActualizacionRemota.ThreadState == System.Threading.ThreadState.Running))
+                // Abort is attempted while the thread is alive, also while it waits for the server
+                // or for the form (WaitSleepJoin). If it has already finished, the click only resets
+                // the panel and re-enables the menus.
+                if (m_procesoActualizacionRemota.IsAlive == true)
                 {
                     // Any failure of the abort is swallowed so that the UI reset that follows
                     // always runs.
