@@ -616,11 +616,10 @@ namespace WelviVo.Formularios
                         = Utilidades.Recursos.GestorRecursos.CadenaTexto(
                             "EditorIndividuos_FiltroGuardarComoArchivo");
 
-                    // Only the file name is checked after the dialog, and it was pre-filled with
-                    // the current name. Cancelling therefore still yields a non-empty path.
-                    sfdArchivo.ShowDialog();
-
-                    if (sfdArchivo.FileName.Length > 0)
+                    // The name is pre-filled with the current one, so only the dialog result
+                    // tells a cancel apart.
+                    if (DialogResult.OK == sfdArchivo.ShowDialog()
+                        && sfdArchivo.FileName.Length > 0)
                     {
                         strRutaNuevoArchivo = sfdArchivo.FileName;
                     }
@@ -674,6 +673,11 @@ namespace WelviVo.Formularios
 
                     foreach (DataGridViewRow dgvr in datagridviewIndividuos.Rows)
                     {
+                        // The new-row placeholder is no individual, so it is not written.
+                        if (dgvr.IsNewRow)
+                        {
+                            continue;
+                        }
                         StringBuilder strbLinea = new StringBuilder(String.Empty);
                         Boolean bolEscribir = false;
                         // Empty cells still emit their tab separator, so every row keeps one field

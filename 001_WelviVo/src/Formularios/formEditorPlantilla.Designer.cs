@@ -549,6 +549,8 @@ namespace WelviVo.Formularios
             }
             else
             {
+                // Tras guardar y cerrar también se avisa del fin de la edición.
+                ActivaEventoFinEdicionEntidad();
                 e.Cancel = false;
             }
         }

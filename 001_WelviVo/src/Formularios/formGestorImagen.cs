@@ -350,10 +350,10 @@ namespace WelviVo.Formularios
                 GestorSoporteRemoto gestorRemoto = new GestorSoporteRemoto();
                 string strError = string.Empty;
                 int iNumeroArchivos = 0;
-                // This is decided from the Tag before downloading. A row that was already "L: "
-                // ends up as "D: " after a new download, and it becomes eligible for deletion on
-                // close. A row that was "R: " becomes "L: " and is kept.
-                bool blnEstadoTemporal = listviewIdiomaAplicacion.SelectedItems[0].Tag.ToString().StartsWith("L: ");
+                // This is decided from the Tag before downloading. A row that was only on the
+                // server ("R: ") ends up as "D: " after the download, and it becomes eligible for
+                // deletion on close.
+                bool blnEstadoTemporal = listviewIdiomaAplicacion.SelectedItems[0].Tag.ToString().StartsWith("R: ");
 
                 // Se descarga el archivo
                 if (gestorRemoto.ActualizaArchivo(labelImagen.Text + ".jpg", WelviVo.SoporteRemoto.isrTipoArchivo.Imagen, listviewIdiomaAplicacion.SelectedItems[0].SubItems[0].Text, out iNumeroArchivos, out strError))
@@ -573,6 +573,7 @@ namespace WelviVo.Formularios
             this.Cursor = Cursors.WaitCursor;
             // Collapsing Panel1 shows Panel2, which holds the wait animation, in place of the
             // preview.
+            splitcontainerVersionDisponible.Panel2Collapsed = false;
             splitcontainerVersionDisponible.Panel1Collapsed = true;
             pictureboxEspera.Enabled = true;
             // The UI thread runs the download synchronously, so pending messages are pumped to
@@ -586,9 +587,9 @@ namespace WelviVo.Formularios
         private void FinalizaEsperaLocal()
         {
             pictureboxEspera.Enabled = false;
-            // Collapsing Panel2 makes Panel1 visible again, because a SplitContainer cannot have
-            // both panels collapsed. This undoes the Panel1 collapse made in
+            // Panel1 is shown again and Panel2 collapsed. This undoes the Panel1 collapse made in
             // InicializaEsperaLocal.
+            splitcontainerVersionDisponible.Panel1Collapsed = false;
             splitcontainerVersionDisponible.Panel2Collapsed = true;
             this.Cursor = Cursors.Default;
             Application.DoEvents();

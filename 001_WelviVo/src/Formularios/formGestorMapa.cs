@@ -286,6 +286,7 @@ namespace WelviVo.Formularios
         {
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             // Collapsing Panel1 hides the map and shows the wait picture in Panel2.
+            splitcontainerImagenMapa.Panel2Collapsed = false;
             splitcontainerImagenMapa.Panel1Collapsed = true;
             pictureboxEspera.Enabled = true;
 
@@ -296,7 +297,8 @@ namespace WelviVo.Formularios
         private void FinalizaEsperaLocal()
         {
             pictureboxEspera.Enabled = false;
-            // This collapses Panel2, which brings Panel1 with the map back into view.
+            // This collapses Panel2 and brings Panel1 with the map back into view.
+            splitcontainerImagenMapa.Panel1Collapsed = false;
             splitcontainerImagenMapa.Panel2Collapsed = true;
             this.Cursor = System.Windows.Forms.Cursors.Default;
 

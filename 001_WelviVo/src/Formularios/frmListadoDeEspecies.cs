@@ -828,7 +828,7 @@ namespace WelviVo.Formularios
 
 					// The Tag for a search item is object[] { long id, bool[7] flags }; the id
 					// stays boxed as long, and the click handlers unbox it as long.
-					bool[] ContentFlagArray = HasItems(m_dttResultadosBuscador.Rows.Count, ClsItemElemento.Text, (long)o);
+					bool[] ContentFlagArray = HasItems(m_dttResultadosBuscador.Rows.Count, drw["Nombre"].ToString(), (long)o);
 					ClsItemElemento.Tag = new Object[] { o, ContentFlagArray };
 
 					if (int.Parse(drw["Nivel"].ToString()) == 1)
