@@ -183,9 +183,13 @@ namespace WelviVo.Formularios
                             // No chequea y actualiza nada
                         }
                         else
+                        {
+                            // Las carpetas de datos donde se descargan los archivos (también en una instalación recién descomprimida)
+                            GestorWelviVo.EvaluaRutaCarpetasAplicacion(GestorSQL.Idiomas());
                             Application.Run(new formAutoActualizadorRemoto(ParamSilencioso, ActualizacionBDSemanal, ActualizacionBDMinimaFallos,
                                                                            AceptaNoConexiones, AceptaNoConexionesMinimo,
                                                                            AceptaActualizacionParcial, AceptaActualizacionParcialMinimo));
+                        }
                     }
                 }
             }

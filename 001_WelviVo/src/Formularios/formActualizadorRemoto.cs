@@ -645,7 +645,7 @@ namespace WelviVo.Formularios
                     lviArchivo.Font = new System.Drawing.Font(lviArchivo.Font, lviArchivo.Font.Style | System.Drawing.FontStyle.Italic);
                     lviArchivo.ForeColor = System.Drawing.Color.Crimson;
                     lviArchivo.ImageIndex = 4;
-                    lviArchivo.SubItems[columnheaderComentarioActualizacion.Index].Text = string.Empty;
+                    lviArchivo.SubItems[columnheaderComentarioActualizacion.Index].Text = strComentarioActualizacion;
                 }
                 else
                 {
