@@ -1514,6 +1514,9 @@ namespace WelviVo.Formularios
                 MedidaValor.PatronFormatoNumerico(false);
 
             InicializaArchivo();
+            // Con EditOnEnter la primera celda puede quedar en edición con el valor anterior a la carga
+            // (Mono); se descarta esa edición para que no deje la celda en blanco al terminar.
+            datagridviewIndividuos.CancelEdit();
             InicializarParametrosCalibre();
             HabilitacionCalibre();
             this.timerAutoguardado.Enabled = checkboxAutoguardadoActivo.Checked;
