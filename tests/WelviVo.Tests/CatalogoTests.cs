@@ -4,6 +4,10 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WelviVo.Formularios;
 using WelviVo.Properties;
 using WelviVo.Utilidades.Encriptacion;
 using WelviVo.Utilidades.Recursos;
@@ -123,6 +127,44 @@ INSERT INTO Sinonimos VALUES
             Assert.Equal(new[] { "4:22", "3:21", "2:20", "1:10" }, camino);
             // Un nodo que no existe no mueve el árbol (el formulario exige IDNodo > 0).
             Assert.Equal(0, GestorSQL.NodoClase(999).IDNodo);
+        }
+
+        [Fact]
+        public void ListaDeResultadosPorNombreCientificoDejaDeDibujarseUnaVezMostrada()
+        {
+            // Enlaces en el formato que el listado espera ("fishbase...|iucn..."), vacíos.
+            Datos.CrearBasesDatos(Taxonomia + "UPDATE Clases SET url='|'; UPDATE ClasesPrevistas SET url='|';", Nombres);
+            using (frmListadoDeEspecies listado = new frmListadoDeEspecies())
+            {
+                listado.Show();
+                listado.ActivarBusqueda = true;
+                Campo<TextBox>(listado, "textboxBusqueda").Text = "Merl";
+                Campo<Button>(listado, "buttonIniciarBusqueda").PerformClick();
+                ListView lista = Campo<ListView>(listado, "listviewResultadoBusqueda");
+                int dibujos = 0;
+                // Si la lista se redibuja sin fin, se oculta para que la espera termine.
+                lista.DrawItem += (s, e) => { if (++dibujos > 300) lista.Visible = false; };
+                Esperar(500);
+                int mostrada = dibujos;
+
+                Esperar(500);
+
+                Assert.Equal(new[] { "Merlucciidae", "Merluccius", "Merluccius merluccius" }, lista.Items.Cast<ListViewItem>().Take(3).Select(i => i.Text));
+                Assert.True(mostrada > 0);
+                Assert.True(lista.Visible);
+                Assert.Equal(mostrada, dibujos);
+            }
+        }
+
+        private static void Esperar(int intMilisegundos)
+        {
+            DateTime fin = DateTime.Now.AddMilliseconds(intMilisegundos);
+            while (DateTime.Now < fin) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        private static T Campo<T>(object objeto, string strNombre)
+        {
+            return (T)objeto.GetType().GetField(strNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
         }
 
         [Fact]

@@ -134,6 +134,57 @@ namespace WelviVo.Tests
             Assert.Equal(new object[] { "WV-004", "31,00", "7,50" }, Fila(Campo<DataGridView>(reabierta, "datagridviewIndividuos"), 1));
         }
 
+        [Fact]
+        public void J12_GuardarDosVecesConservaElCodigoDeLaPrimeraFilaYNoDejaCambiosPendientes()
+        {
+            string plantilla = Plantilla("General", "M1\tLongitud total\t" + ImagenM1, "M2\tAltura\t" + ImagenM1);
+            string archivo = Individuos(plantilla, "Código\tM1\tM2", "P-01\t25\t6", "P-02\t26\t7");
+            // Con la edición al entrar en la celda como en el programa (EditOnEnter), sin anular ediciones.
+            formEditorIndividuos hoja = Mostrar(new formEditorIndividuos(archivo), true);
+            DataGridView rejilla = Campo<DataGridView>(hoja, "datagridviewIndividuos");
+
+            Escribir(rejilla, 1, 1, "27");
+            Pulsar(hoja, "buttonGuardarCambios");
+            Escribir(rejilla, 1, 2, "8");
+            Pulsar(hoja, "buttonGuardarCambios");
+
+            Assert.Equal("P-01", rejilla.Rows[0].Cells[0].FormattedValue);
+            Assert.False(hoja.EstatusPendienteGuardar);
+            Assert.Equal(new[] { "P-01", "P-02" }, File.ReadAllLines(archivo, Encoding.Unicode).Skip(3).Take(2).Select(l => l.Split('\t')[0]));
+        }
+
+        [Fact]
+        public void J11_TrasGuardarLaHojaNuevaSeMuestraElNombreDelArchivo()
+        {
+            formEditorIndividuos hoja = HojaNueva(Plantilla("General", "M1\tLongitud total\t" + ImagenM1));
+            Campo<TextBox>(hoja, "textboxNombreArchivo").Text = "Lance7";
+
+            Modales(() => Pulsar(hoja, "buttonGuardarCambios"), ventana => Elegir(ventana, m_carpeta));
+
+            SplitContainer nombre = Campo<SplitContainer>(hoja, "splitcontainerNombreArchivo");
+            Assert.False(nombre.Panel2Collapsed);
+            Assert.True(Campo<Label>(hoja, "labelNombreArchivo").Visible);
+            Assert.Equal("Lance7.ipf", Campo<Label>(hoja, "labelNombreArchivo").Text);
+        }
+
+        [Fact]
+        public void J11_PlantillaConMedidasSinImagenAbreLaHojaYSuArchivoSeGuardaYReabre()
+        {
+            string plantilla = Plantilla("SinImagen", "M1\tLongitud total\t", "M2\tAltura\t");
+            formEditorIndividuos hoja = HojaNueva(plantilla);
+            DataGridView rejilla = Campo<DataGridView>(hoja, "datagridviewIndividuos");
+            Assert.Equal(new[] { "Código", "M1", "M2" }, rejilla.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Teclear(rejilla, 0, 0, "S-1");
+            Teclear(rejilla, 0, 1, "12");
+            Campo<TextBox>(hoja, "textboxNombreArchivo").Text = "SinImagen";
+            Modales(() => Pulsar(hoja, "buttonGuardarCambios"), ventana => Elegir(ventana, m_carpeta));
+
+            List<string> avisos;
+            formEditorIndividuos abierta = Abrir(Path.Combine(m_carpeta, "SinImagen.ipf"), out avisos);
+
+            Assert.Equal(new object[] { "S-1", "12,00", "" }, Fila(Campo<DataGridView>(abierta, "datagridviewIndividuos"), 0));
+        }
+
         // ---- Reglas de J12: cabeceras del .ipf frente a la plantilla ----
 
         [Theory]
@@ -377,9 +428,9 @@ namespace WelviVo.Tests
         /// texto del control de edición aunque no se haya tocado (al cargar, la celda 0,0 queda vacía y la hoja con cambios).
         /// En .NET una edición sin cambios no escribe nada: se anulan las ediciones y Teclear reproduce la confirmación de .NET.
         /// </summary>
-        private static T Mostrar<T>(T formulario) where T : Form
+        private static T Mostrar<T>(T formulario, bool edicionReal = false) where T : Form
         {
-            if (formulario is formEditorIndividuos)
+            if (formulario is formEditorIndividuos && !edicionReal)
                 Campo<DataGridView>(formulario, "datagridviewIndividuos").CellBeginEdit += (s, e) => e.Cancel = true;
             Exception fallo = null;
             ThreadExceptionEventHandler anotar = (s, e) => fallo = fallo ?? e.Exception;

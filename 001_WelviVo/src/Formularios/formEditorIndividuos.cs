@@ -73,6 +73,7 @@ namespace WelviVo.Formularios
                 }
                 else
                 {
+                    splitcontainerNombreArchivo.Panel2Collapsed = false;
                     splitcontainerNombreArchivo.Panel1Collapsed = true;
                     buttonGuardarComo.Enabled = true;
                     buttonReasignarPlantilla.Enabled = true;
@@ -264,7 +265,7 @@ namespace WelviVo.Formularios
                             String[] arrDatos = strDatos.Substring(6).Split(new String[] { "\t" }, StringSplitOptions.None);
                             Gestor.MedidaPlantilla medidaPlantilla = new Gestor.MedidaPlantilla(
                                 arrDatos[0], arrDatos[1],
-                                Gestor.GestorWelviVo.RutaRelativaCarpetaImagenesIdentificacion(arrDatos[2]));
+                                (arrDatos[2].Length > 0) ? Gestor.GestorWelviVo.RutaRelativaCarpetaImagenesIdentificacion(arrDatos[2]) : arrDatos[2]);
                             // Hashtable.Add throws on a duplicate key, so two DATA lines with the
                             // same code make the template fail to load.
                             m_htMedidas.Add(medidaPlantilla.Codigo, medidaPlantilla);
@@ -574,6 +575,10 @@ namespace WelviVo.Formularios
                     datagridviewIndividuos.Rows[m_intCodigoLineaPreseleccionada].Cells[m_intCodigoCeldaPreseleccionada].Selected = true;
                 }
             }
+
+            // Con EditOnEnter la primera celda puede quedar en edición con el valor anterior a la carga
+            // (Mono); se descarta esa edición tras cada carga para que no deje la celda en blanco.
+            datagridviewIndividuos.CancelEdit();
 
             m_bolOperacionInterna = false;
 
@@ -1514,8 +1519,7 @@ namespace WelviVo.Formularios
                 MedidaValor.PatronFormatoNumerico(false);
 
             InicializaArchivo();
-            // Con EditOnEnter la primera celda puede quedar en edición con el valor anterior a la carga
-            // (Mono); se descarta esa edición para que no deje la celda en blanco al terminar.
+            // Hoja nueva: como tras cargar un archivo, se descarta la edición de la primera celda.
             datagridviewIndividuos.CancelEdit();
             InicializarParametrosCalibre();
             HabilitacionCalibre();

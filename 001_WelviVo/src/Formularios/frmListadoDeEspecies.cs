@@ -1660,9 +1660,9 @@ namespace WelviVo.Formularios
                 float Contentsize = e.Graphics.MeasureString(Content, e.Item.Font).Width - 7;
 
                 if (e.Item.Selected == false)
-                {  // Color de fondo cuando no está seleccionado
+                {  // Color de fondo cuando no está seleccionado (sólo si cambia: en Mono cada asignación vuelve a dibujar la lista)
 
-                    e.Item.BackColor = Color.LightGray;
+                    if (e.Item.BackColor != Color.LightGray) e.Item.BackColor = Color.LightGray;
                     e.Graphics.DrawString(Content, Control.DefaultFont, new SolidBrush(e.Item.ForeColor), e.Item.Bounds.Left + 20, e.Item.Bounds.Top);
                 }
                 else
@@ -1708,8 +1708,8 @@ namespace WelviVo.Formularios
 
                 e.Graphics.DrawImage(ItemImage, 0, e.Item.Bounds.Top);
                 if (e.Item.Selected == false)
-                {  // Color de fondo cuando no está seleccionado
-                    e.Item.BackColor = Color.LightGray;
+                {  // Color de fondo cuando no está seleccionado (sólo si cambia: en Mono cada asignación vuelve a dibujar la lista)
+                    if (e.Item.BackColor != Color.LightGray) e.Item.BackColor = Color.LightGray;
                     e.Graphics.DrawString(Content, Control.DefaultFont, new SolidBrush(e.Item.ForeColor), e.Item.Bounds.Left + 20, e.Item.Bounds.Top);
                 }
                 else

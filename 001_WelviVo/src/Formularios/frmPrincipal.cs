@@ -213,8 +213,8 @@ namespace WelviVo.Formularios
                     //Deshabilita la barra de progreso y los botones de control
                     progressbarActualizacionRemota.Visible = false;
 
-                    // The cancel button starts disabled. It is enabled only after Start, and only
-                    // if the new thread already reports Running at that moment.
+                    // The cancel button starts disabled. It is enabled after Start while the new
+                    // thread is alive, also when it already waits for the server (WaitSleepJoin).
                     buttonCancelarActualizacionAutomatica.Enabled = false;
 
                     //Muestra el panel con información del estado de actualización
@@ -227,7 +227,7 @@ namespace WelviVo.Formularios
                     m_procesoActualizacionRemota.Start();
 
                     //Comprueba el estado del proceso de actualización
-                    buttonCancelarActualizacionAutomatica.Enabled = (m_procesoActualizacionRemota.ThreadState == System.Threading.ThreadState.Running) ? true : false;
+                    buttonCancelarActualizacionAutomatica.Enabled = m_procesoActualizacionRemota.IsAlive;
                 }//else if (WelviVo.Properties.Settings.Default.ActualizacionAutomaticaIndependiente == true)
             }//if ((bolDependienteConfiguracion == false) || (WelviVo.Properties.Settings.Default.ActivarActualizacionAutomatica == true))
             else
