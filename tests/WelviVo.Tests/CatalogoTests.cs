@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -294,6 +295,28 @@ INSERT INTO Sinonimos VALUES
             finally
             {
                 Settings.Default.IdiomaDefecto = strIdioma;
+            }
+        }
+
+        [Theory]
+        [InlineData("EN", "&File", "Species &list...")]
+        [InlineData("ZH", "文件(&A)", "物种列表(&L)...")]
+        public void MenusDelFormularioPrincipalEnElIdiomaElegido(string strIdioma, string strArchivo, string strListado)
+        {
+            CultureInfo culturaPrevia = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                // Como Program.Main: "ZH" se da como "zh-CHS" y cualquier otro código tal cual.
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(strIdioma == "ZH" ? "zh-CHS" : strIdioma);
+                using (frmPrincipal principal = new frmPrincipal())
+                {
+                    Assert.Equal(strArchivo, Campo<ToolStripMenuItem>(principal, "mnuArchivo").Text);
+                    Assert.Equal(strListado, Campo<ToolStripMenuItem>(principal, "mnuMedicionesListadoDeEspecies").Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culturaPrevia;
             }
         }
 
