@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WelviVo.Formularios;
@@ -14,6 +13,7 @@ using WelviVo.Utilidades.Encriptacion;
 using WelviVo.Utilidades.Recursos;
 using WelviVo.Utilidades.SQLDB;
 using Xunit;
+using static WelviVo.Tests.Reflexion;
 
 namespace WelviVo.Tests
 {
@@ -161,11 +161,6 @@ INSERT INTO Sinonimos VALUES
         {
             DateTime fin = DateTime.Now.AddMilliseconds(intMilisegundos);
             while (DateTime.Now < fin) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
-        private static T Campo<T>(object objeto, string strNombre)
-        {
-            return (T)objeto.GetType().GetField(strNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
         }
 
         [Fact]

@@ -14,6 +14,7 @@ using WelviVo.Utilidades.Gestor;
 using WelviVo.Utilidades.Medidas;
 using WelviVo.Utilidades.Recursos;
 using Xunit;
+using static WelviVo.Tests.Reflexion;
 
 namespace WelviVo.Tests
 {
@@ -504,11 +505,6 @@ namespace WelviVo.Tests
         private static void Pulsar(Form formulario, string boton)
         {
             Campo<Button>(formulario, boton).PerformClick();
-        }
-
-        private static T Campo<T>(object objeto, string nombre)
-        {
-            return (T)objeto.GetType().GetField(nombre, Privado).GetValue(objeto);
         }
 
         private static ArrayList Acciones(formEditorIndividuos hoja)
