@@ -3,7 +3,7 @@
 # Compila lo que falte (el programa, el servicio y su programa anfitrión), prepara el repositorio de
 # archivos que sirve el sustituto a partir de stubs/WelviVoWS/datos, arranca el servidor en
 # http://127.0.0.1:PUERTO/WelviVoWS.asmx, apunta bin/Debug/WelviVo.exe.config a esa dirección y,
-# salvo con --servidor, arranca el programa (al cerrarlo se detiene el servidor).
+# salvo con --servidor, arranca el programa (al cerrarlo, o su copia reiniciada, se detiene el servidor).
 #
 # Uso: stubs/WelviVoWS/iniciar.sh [--servidor] [--puerto N] [--preparar] [--datos CARPETA]
 #   --servidor   sólo el servidor, en primer plano (pruebas/CI): escribe una línea al estar listo en
@@ -151,3 +151,5 @@ if [ -n "${DISPLAY:-}" ]; then
 else
     MONO_IOMAP=all xvfb-run -a mono "$PROGRAMA"
 fi
+# Application.Restart (cambio de idioma) arranca otra copia del mismo programa: el servidor sigue mientras quede alguna
+while pgrep -f -- "$PROGRAMA" > /dev/null; do sleep 1; done
