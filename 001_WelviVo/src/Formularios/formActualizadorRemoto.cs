@@ -448,6 +448,14 @@ namespace WelviVo.Formularios
                 // states depend on it.
                 InicializaSeleccionArchivos();
             }
+            else
+            {
+                // No hay datos: se vacía la presentación y se finaliza la espera
+                listviewActualizacionRemota.Items.Clear();
+                labelEstadisticaResultados.Text = string.Empty;
+                InicializaSeleccionArchivos();
+                FinalizaEsperaLocal();
+            }
         }
 
         /// <summary>
