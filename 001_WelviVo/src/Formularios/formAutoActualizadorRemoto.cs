@@ -838,6 +838,7 @@ namespace WelviVo.Formularios
 
         private void buttonCerrar_Click(object sender, EventArgs e)
         {
+            m_bolActualizacionCancelada = true;
             Application.Exit();
         }
 
