@@ -160,7 +160,7 @@ namespace WelviVo.Formularios
                 m_strRutaCompletaPlantilla = value;
                 if (m_strRutaCompletaPlantilla.Length > 0)
                 {
-                    RutaPlantilla = System.IO.Path.GetPathRoot(m_strRutaCompletaPlantilla);
+                    RutaPlantilla = System.IO.Path.GetDirectoryName(m_strRutaCompletaPlantilla);
                     // Comprobamos si existe la plantilla que se desea cargar.
                     if (System.IO.File.Exists(m_strRutaCompletaPlantilla))
                     {
@@ -617,7 +617,7 @@ namespace WelviVo.Formularios
                 if (e.RowIndex >= 0 && !checkboxMostrarImagen.Checked)
                 {
                     checkboxMostrarImagen.Checked = true;
-                    MostrarImagenAsociada(datagridviewPlantilla.Rows[e.RowIndex].Cells[3].Value.ToString());
+                    MostrarImagenAsociada(System.Convert.ToString(datagridviewPlantilla.Rows[e.RowIndex].Cells[3].Value));
                 }
             }
             else if (e.ColumnIndex == 5)
