@@ -148,16 +148,17 @@ namespace WelviVo.Formularios
                     // Only files whose name starts with "_tmp_" are removed, so a real map on disk
                     // is never deleted here.
                     bool bolFocoEliminado = true;
+                    int intIntentos = 0;
 
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
                     // Espera hasta que esté liberado el fichero
-                    while (bolFocoEliminado)
+                    while (bolFocoEliminado && intIntentos++ < 100)
                     {
                         // File.Delete throws while the file is still open, so this retries until
                         // the delete succeeds; Application.DoEvents lets the form keep processing
                         // messages between attempts. If the file never becomes free, the loop
-                        // never ends.
+                        // gives up after a limited number of attempts.
                         try
                         {
                             File.Delete(strAnterior);
