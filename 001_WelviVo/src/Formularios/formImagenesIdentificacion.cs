@@ -173,11 +173,12 @@ namespace WelviVo.Formularios
 				{
 
 					bool bReintentar = true;
+					int intIntentos = 0;
 					Cursor = System.Windows.Forms.Cursors.WaitCursor;
-					// The delete is retried until it succeeds, pumping messages between attempts
-					// so the picture box can release its hold on the file. If the file stays
-					// locked, this loop never ends and the wait cursor stays on.
-					while (bReintentar)
+					// The delete is retried, pumping messages between attempts so the picture box
+					// can release its hold on the file. If the file stays locked, it gives up after
+					// a limited number of attempts and the wait cursor is restored.
+					while (bReintentar && intIntentos++ < 100)
 					{
 						try 
 						{
