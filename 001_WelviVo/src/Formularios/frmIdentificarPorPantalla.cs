@@ -448,7 +448,7 @@ namespace WelviVo.Formularios
             if (IdentificacionPez.MedidaProporcionada(Definicion.MedidaProporcionada) <= 1)
             {
                 // De momento la primera medida es la de la Longitud Total.
-                AñadirMedida(Definicion.MedidaProporcionada, Definicion.PrefijoMedida + Definicion.MedidaProporcionada.ToString(), 1d);
+                AñadirMedida(Definicion.MedidaProporcionada, Definicion.PrefijoMedida + Definicion.MedidaProporcionada.ToString(), (double)MedidaValor.ValorInicio);
             }
 
             // Añade el resto de medidas.
