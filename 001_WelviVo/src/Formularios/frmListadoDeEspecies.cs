@@ -760,7 +760,7 @@ namespace WelviVo.Formularios
                                 }
                             }
                         }
-                        else
+                        else if (links.Length > 0)
                         {
                             // A row with url text but no "|" shows a message box, which happens
                             // during tree building and search listing for each such row.
@@ -768,6 +768,7 @@ namespace WelviVo.Formularios
                         }
                     }
                 }
+                clsNodosDR.Close();
             }
 
             return bolArr;
@@ -1794,11 +1795,13 @@ namespace WelviVo.Formularios
             bool[] ContentFlagArray = (bool[])tagContent[1];
 
             String TestItem = i.Text;
-            // The hit zones start at text width + 8, while DrawItem draws icons at + 19, so zones
-            // sit 11 pixels to the left of the icons. The Graphics is from the form, not the list.
+            // En formato lista DrawItem dibuja también el nombre tras el nivel.
+            if (checkboxAgruparClases.Checked == false && i.SubItems.Count > 1) TestItem = TestItem + ":   " + i.SubItems[1].Text;
+            // The hit zones start at the drawn text width + 19, where DrawItem draws the icons. The
+            // Graphics is from the form, not the list.
             Graphics ClsGrafico = this.CreateGraphics();
             int SubItemSize = (int)ClsGrafico.MeasureString(TestItem, i.Font).Width;
-            int xSize = SubItemSize + 8;
+            int xSize = SubItemSize + 19;
 
             int startx = i.Bounds.Left + xSize;
             int xClick = e.X - startx;
@@ -2061,9 +2064,10 @@ namespace WelviVo.Formularios
             bool[] ContentFlagArray = (bool[])tagContent[1];
 
             String TestItem = i.Text;
+            if (checkboxAgruparClases.Checked == false && i.SubItems.Count > 1) TestItem = TestItem + ":   " + i.SubItems[1].Text;
             Graphics ClsGrafico = this.CreateGraphics();
             int SubItemSize = (int)ClsGrafico.MeasureString(TestItem, i.Font).Width;
-            int xSize = SubItemSize + 8;
+            int xSize = SubItemSize + 19;
 
             int startx = i.Bounds.Left + xSize;
             int xClick = e.X - startx;
