@@ -638,11 +638,21 @@ namespace WelviVo
                         if (Settings.Default.SondeoPingServidorRemoto)
                         {
                             // Realiza un sondeo ping al servidor
-                            Ping lioPing = new Ping();
-                            // The ping timeout is taken from the settings, in milliseconds as
-                            // Ping.Send expects.
-                            PingReply lioPingReply = lioPing.Send(Settings.Default.ServidorWelviVo, Settings.Default.TimeoutSondeoServidorRemoto);
-                            if (lioPingReply.Status == IPStatus.Success)
+                            PingReply lioPingReply = null;
+                            try
+                            {
+                                using (Ping lioPing = new Ping())
+                                {
+                                    // The ping timeout is taken from the settings, in milliseconds as
+                                    // Ping.Send expects.
+                                    lioPingReply = lioPing.Send(Settings.Default.ServidorWelviVo, Settings.Default.TimeoutSondeoServidorRemoto);
+                                }
+                            }
+                            catch (PingException)
+                            {
+                                lioPingReply = null;
+                            }
+                            if ((lioPingReply != null) && (lioPingReply.Status == IPStatus.Success))
                             {
                                 if (bolVerificarServicioWeb)
                                 {
