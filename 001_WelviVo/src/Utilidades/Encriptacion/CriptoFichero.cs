@@ -28,7 +28,7 @@ namespace WelviVo.Utilidades.Encriptacion
                 System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
             System.IO.FileStream fDestino = new System.IO.FileStream(Destino,
-                System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                System.IO.FileMode.Create, System.IO.FileAccess.Write);
 
             /*Encriptar los Streams*/
             Encriptar(fOrigen, fDestino);
