@@ -245,6 +245,7 @@ namespace WelviVo.Utilidades.Identificacion
                 }
             }
 
+            _IdentificadoOk = true;
             if (_NivelActual == 3)
             {
                 // The tree has four levels, 0 to 3, matching the length of _NivelesIdentificados.
