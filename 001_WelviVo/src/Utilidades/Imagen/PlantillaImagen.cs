@@ -102,13 +102,12 @@ namespace WelviVo.Utilidades.Imagen
             float MargenAncho = MargenX * 2;
             float MargenAlto = MargenY * 2;
             
-            // Reassigning a value during foreach ends the loop at the first entry with
-            // InvalidOperationException. Only that entry is rescaled on each call; the others keep
-            // their old coordinates.
+            // The keys are copied first, so reassigning values does not disturb the enumeration
+            // and every entry is rescaled on each call.
             try
             {
 
-                foreach (int MedidaId in MedidasMarcadas.Keys)
+                foreach (int MedidaId in new ArrayList(MedidasMarcadas.Keys))
                     MedidasMarcadas[MedidaId] = new MedidaMarca(MedidaId, Imagen.Width - MargenAncho, Imagen.Height - MargenAlto);
             }
             catch (InvalidOperationException)
