@@ -37,8 +37,8 @@ namespace WelviVo.Utilidades.Medidas
         }
 
         /// <summary>
-        /// The local group separator is first replaced by the local decimal separator, and the
-        /// result is then parsed in the named culture. Unknown names use the invariant culture. Any
+        /// The named culture's group separator is first replaced by its decimal separator, and the
+        /// result is then parsed in that culture. Unknown names use the invariant culture. Any
         /// parse failure leaves 0.
         /// </summary>
         public static double FromString(string strCadena, string strLocalizacion)
@@ -55,19 +55,19 @@ namespace WelviVo.Utilidades.Medidas
                             dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoLocal.NumberGroupSeparator, MedidaValor.FormatoLocal.NumberDecimalSeparator), MedidaValor.FormatoLocal);
                             break;
                         case "Invariante":
-                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoLocal.NumberGroupSeparator, MedidaValor.FormatoLocal.NumberDecimalSeparator), MedidaValor.FormatoInvariante);
+                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoInvariante.NumberGroupSeparator, MedidaValor.FormatoInvariante.NumberDecimalSeparator), MedidaValor.FormatoInvariante);
                             break;
                         case "ES":
-                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoLocal.NumberGroupSeparator, MedidaValor.FormatoLocal.NumberDecimalSeparator), MedidaValor.FormatoES);
+                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoES.NumberGroupSeparator, MedidaValor.FormatoES.NumberDecimalSeparator), MedidaValor.FormatoES);
                             break;
                         case "EN":
-                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoLocal.NumberGroupSeparator, MedidaValor.FormatoLocal.NumberDecimalSeparator), MedidaValor.FormatoEN);
+                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoEN.NumberGroupSeparator, MedidaValor.FormatoEN.NumberDecimalSeparator), MedidaValor.FormatoEN);
                             break;
                         case "US":
-                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoLocal.NumberGroupSeparator, MedidaValor.FormatoLocal.NumberDecimalSeparator), MedidaValor.FormatoUS);
+                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoUS.NumberGroupSeparator, MedidaValor.FormatoUS.NumberDecimalSeparator), MedidaValor.FormatoUS);
                             break;
                         default:
-                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoLocal.NumberGroupSeparator, MedidaValor.FormatoLocal.NumberDecimalSeparator), MedidaValor.FormatoInvariante);
+                            dblValor = Double.Parse(strCadena.Replace(MedidaValor.FormatoInvariante.NumberGroupSeparator, MedidaValor.FormatoInvariante.NumberDecimalSeparator), MedidaValor.FormatoInvariante);
                             break;
                     }
                 }
