@@ -62,8 +62,11 @@ namespace WelviVo.Utilidades.SQLDB
         {
             SQLiteConnection novaConnexio = new SQLiteConnection(GestorSQL.CadenaConexionBDIPez());
             novaConnexio.Open();
+            SQLiteCommand ordre = new SQLiteCommand("ATTACH DATABASE @ruta AS Nombres", novaConnexio);
+            ordre.Parameters.AddWithValue("@ruta", GestorSQL.RutaBDNombres());
+            ordre.ExecuteNonQuery();
+            ordre.Dispose();
             SQLiteTransaction transaccio = novaConnexio.BeginTransaction();
-            SQLiteCommand ordre = new SQLiteCommand("ATTACH DATABASE " + GestorSQL.RutaBDNombres() + " AS Nombres", novaConnexio);
             transaccio.Commit();
             return novaConnexio;
         }
@@ -833,7 +836,7 @@ namespace WelviVo.Utilidades.SQLDB
             // SuperClases table. Relations.Add also creates constraints by default. Adding one
             // throws if a child key has no matching parent row or a parent key repeats.
             listacompleta.SuperClassOrder = result.Relations.Add("SuperClassOrder", result.Tables["Superclases"].Columns["superclase_id"], result.Tables["Ordenes"].Columns["superclase_id"]);
-            listacompleta.OrderFamily = result.Relations.Add("ordenesFamilias", result.Tables["Ordenes"].Columns["clase_id"], result.Tables["Familias"].Columns["madre_id"]);
+            listacompleta.OrderFamily = result.Relations.Add("ordenesFamilias", result.Tables["Ordenes"].Columns["clase_id"], result.Tables["Familias"].Columns["madre_id"], false);
             listacompleta.FamilyGenus = result.Relations.Add("FamiliasGeneros", result.Tables["Familias"].Columns["clase_id"], result.Tables["Generos"].Columns["madre_id"]);
             listacompleta.GenusSpecies = result.Relations.Add("GenerosEspecies", result.Tables["Generos"].Columns["clase_id"], result.Tables["Especies"].Columns["madre_id"]);
 
