@@ -311,10 +311,12 @@ namespace WelviVo.Formularios
                 // permanently in the language folder is never removed just because it was shown.
                 if (System.IO.File.Exists(strArchivoEliminar) && (Path.GetFileName(strArchivoEliminar).StartsWith("_tmp_")))
                 {
+                    int intIntentos = 0;
                     this.Cursor = Cursors.WaitCursor;
-                    // The delete is retried until it succeeds, pumping messages between attempts.
-                    // The file may stay locked while the PictureBox is still releasing it after
-                    // ImageLocation changed. If the lock never clears, this loop does not end.
+                    // The delete is retried, pumping messages between attempts. The file may stay
+                    // locked while the PictureBox is still releasing it after ImageLocation
+                    // changed. If the lock never clears, it gives up after a limited number of
+                    // attempts.
                     do
                     {
                         try
@@ -328,7 +330,7 @@ namespace WelviVo.Formularios
                             blnReintentar = true;
                         }
                     }
-                    while (blnReintentar);
+                    while (blnReintentar && intIntentos++ < 100);
                 }
                 // The cursor is reset whenever there was a previous location, even when no wait
                 // cursor was set.

@@ -878,12 +878,13 @@ namespace WelviVo.Formularios
                 {
                     // Inicializa la variable de control a la espera del borrado.
                     bool bolEsperar = true;
+                    int intIntentos = 0;
 
                     // Cambia el cursor en espera.
                     this.Cursor = Cursors.WaitCursor;
 
-                    // Bucle de espera al borrado de la imagen.
-                    while (bolEsperar)
+                    // Bucle de espera al borrado de la imagen, con un número limitado de intentos.
+                    while (bolEsperar && intIntentos++ < 100)
                     {
                         // Intenta borrar la imagen temporal.
                         try
@@ -956,12 +957,13 @@ namespace WelviVo.Formularios
                 {
                     // Inicializa la variable de control a la espera del borrado.
                     bool bolEsperar = true;
+                    int intIntentos = 0;
 
                     // Cambia el cursor en espera.
                     this.Cursor = Cursors.WaitCursor;
 
-                    // Bucle de espera al borrado de la imagen.
-                    while (bolEsperar)
+                    // Bucle de espera al borrado de la imagen, con un número limitado de intentos.
+                    while (bolEsperar && intIntentos++ < 100)
                     {
                         // Intenta borrar la imagen temporal.
                         try

@@ -397,10 +397,11 @@ namespace WelviVo.Formularios
 				if (File.Exists(strImagenAnterior))
 				{
 					bool boolFichero = true;
+					int intIntentos = 0;
 					Cursor = Cursors.WaitCursor;
-					// The delete is retried with DoEvents until it succeeds, so a file that can
-					// never be deleted keeps this loop running.
-					while (boolFichero)
+					// The delete is retried with DoEvents, and a file that can never be deleted
+					// is given up after a limited number of attempts.
+					while (boolFichero && intIntentos++ < 100)
 					{
 						try
 						{
