@@ -219,6 +219,18 @@ INSERT INTO Sinonimos VALUES
         }
 
         [Fact]
+        public void ExportacionOmiteElOrdenSinSubclase()
+        {
+            // Un orden que no está en SuperClaseClases no se carga: sus familias no impiden la exportación.
+            Datos.CrearBasesDatos(Taxonomia + "INSERT INTO Clases (clase_id,nombre,nivel,madre_id) VALUES (70,'Torpediniformes',1,0),(71,'Torpedinidae',2,70);", Nombres);
+
+            List<string> lineas = new GestorSQL().ListaCompletaACSVNoStructured();
+
+            Assert.Equal(6, lineas.Count);
+            Assert.DoesNotContain(lineas, l => l.Contains("Torpedin"));
+        }
+
+        [Fact]
         public void NombresComunesDeUnaEspecie()
         {
             DataTable nombres = GestorSQL.NombresComunesClase(13);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
@@ -5,10 +6,15 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
+using WelviVo.Formularios;
+using WelviVo.Properties;
 using WelviVo.Utilidades.Identificacion;
+using WelviVo.Utilidades.Medidas;
 using WelviVo.Utilidades.Recursos;
 using WelviVo.Utilidades.SQLDB;
 using Xunit;
+using static WelviVo.Tests.Reflexion;
 
 namespace WelviVo.Tests
 {
@@ -75,6 +81,10 @@ INSERT INTO MedidasIdentificacion (clase_id, medida_id, ecuacion, media, desviac
                 }
 
                 Assert.Equal(new[] { 1, 13, 131, 1311 }, pez.NivelesIdentificados);
+                // Acabada con éxito en el último nivel, pulsar Identificar otra vez no la reabre.
+                Assert.True(pez.IdentificadoOk);
+                pez.DesbloquearFinal();
+                Assert.True(pez.Finalizado);
                 // Etiquetas de nivel como NivelIdentificado: nombre y, en la especie, " (casos mínimos)".
                 List<string> etiquetas = new List<string>();
                 for (int intNivel = 0; intNivel < Definicion.NivelMaximoClasificacion; intNivel++)
@@ -88,6 +98,35 @@ INSERT INTO MedidasIdentificacion (clase_id, medida_id, ecuacion, media, desviac
                 etiquetas[3] += GestorSQL.DescriptorNumeroIndividuosEnClase(pez.NivelesIdentificados[3]);
                 Assert.Equal(new[] { "Ordenus primus", "Familia tertia", "Genus tertium", "Species tertia (18)" }, etiquetas);
             }
+        }
+
+        /// <summary>
+        /// El formulario pide M1 sin valor: con sólo M2 escrita, Identificar no avanza; con M1, identifica el orden.
+        /// </summary>
+        [Fact]
+        public void J15_ElFormularioNoIdentificaHastaQueSeEscribeM1()
+        {
+            CrearModelo();
+            bool bolCalibre = Settings.Default.HabilitarCalibre;
+            Settings.Default.HabilitarCalibre = false;
+            using (frmIdentificarPorPantalla formulario = new frmIdentificarPorPantalla())
+            {
+                formulario.Show();
+                DataGridView rejilla = Campo<DataGridView>(formulario, "dgrMedidas");
+                Func<int, DataGridViewCell> valor = intMedida => rejilla.Rows.Cast<DataGridViewRow>()
+                    .Single(f => (int)f.Cells["medida_id"].Value == intMedida).Cells["valor"];
+                Assert.Equal((double)MedidaValor.ValorInicio, valor(Definicion.MedidaProporcionada).Value);
+
+                valor(2).Value = 20d;
+                Campo<Button>(formulario, "btnIdentificar").PerformClick();
+                Assert.Equal(0, formulario.IdentificacionPez.NivelActual);
+
+                valor(Definicion.MedidaProporcionada).Value = 200d;
+                Campo<Button>(formulario, "btnIdentificar").PerformClick();
+                Assert.Equal(1, formulario.IdentificacionPez.NivelesIdentificados[0]);
+                Assert.Equal(1, formulario.IdentificacionPez.NivelActual);
+            }
+            Settings.Default.HabilitarCalibre = bolCalibre;
         }
 
         /// <summary>

@@ -337,6 +337,22 @@ namespace WelviVo.Tests
         }
 
         [Fact]
+        public void EnlaceDeUnaFilaSinImagenActivaLaVistaPrevia()
+        {
+            string plantilla = Plantilla("General", "M1\tLongitud total\t" + ImagenM1);
+            formEditorPlantilla editor = Mostrar(new formEditorPlantilla(plantilla, false));
+            CheckBox vista = Campo<CheckBox>(editor, "checkboxMostrarImagen");
+            vista.Checked = false;
+            DataGridView rejilla = Campo<DataGridView>(editor, "datagridviewPlantilla");
+            Escribir(rejilla, 1, 0, "M2");
+
+            // Pulsar el enlace del archivo (columna 4) de la fila nueva, que no tiene imagen.
+            typeof(DataGridView).GetMethod("OnCellContentClick", Privado).Invoke(rejilla, new object[] { new DataGridViewCellEventArgs(4, 1) });
+
+            Assert.True(vista.Checked);
+        }
+
+        [Fact]
         public void GuardarPlantillaOmiteLasFilasMarcadasParaEliminarYConservaElOrdenCambiado()
         {
             string plantilla = Plantilla("General", "M1\tUno\t" + ImagenM1, "M2\tDos\t" + ImagenM1, "M3\tTres\t" + ImagenM1);
