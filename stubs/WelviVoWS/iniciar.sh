@@ -85,9 +85,9 @@ if desactualizado "$SERVIDOR" "$DIR_SUSTITUTO/Servidor"; then
 fi
 
 # 3. El repositorio (se rehace si cambian los datos, los esquemas, el programa o el preparador)
-ESQUEMA_IDENTIFICACION="$RAIZ/001_WelviVo/src/BD/Identificacion.sql"
-ESQUEMA_NOMBRES="$RAIZ/001_WelviVo/src/BD/Nombres.sql"
-RECURSOS_ES="$RAIZ/001_WelviVo/src/Resources/WelviVoTexto_es.resx"
+ESQUEMA_IDENTIFICACION="$RAIZ/WelviVo/BD/Identificacion.sql"
+ESQUEMA_NOMBRES="$RAIZ/WelviVo/BD/Nombres.sql"
+RECURSOS_ES="$RAIZ/WelviVo/Resources/WelviVoTexto_es.resx"
 MARCA="$REPOSITORIO/.preparado"
 
 preparar_repositorio() {
@@ -96,7 +96,7 @@ preparar_repositorio() {
     mkdir -p "$REPOSITORIO/BD"
     local base
     for base in Identificacion Nombres; do
-        local esquema="$RAIZ/001_WelviVo/src/BD/$base.sql"
+        local esquema="$RAIZ/WelviVo/BD/$base.sql"
         sqlite3 -bail "$REPOSITORIO/BD/$base.bd" < "$esquema"
         if [ -f "$DATOS/$base.sql" ]; then
             sqlite3 -bail "$REPOSITORIO/BD/$base.bd" < "$DATOS/$base.sql"

@@ -1,6 +1,6 @@
 -- Datos de MUESTRA para el servidor sustituto (stand-in) de WelviVoWS: sustituyen el contenido
 -- real de BD\Identificacion.bd que enviaría el servidor remoto. Se aplican después del esquema:
---     sqlite3 Identificacion.bd < 001_WelviVo/src/BD/Identificacion.sql
+--     sqlite3 Identificacion.bd < WelviVo/BD/Identificacion.sql
 --     sqlite3 Identificacion.bd < stubs/WelviVoWS/datos/Identificacion.sql
 -- (Idiomas ya lo rellena el esquema). Nombres reales de peces; las proporciones, los coeficientes
 -- y los tamaños de muestra son inventados, aunque verosímiles. Las URL son de example.org.

@@ -1,6 +1,6 @@
 -- Datos de MUESTRA para el servidor sustituto (stand-in) de WelviVoWS: sustituyen el contenido
 -- real de BD\Nombres.bd que enviaría el servidor remoto. Se aplican después del esquema:
---     sqlite3 Nombres.bd < 001_WelviVo/src/BD/Nombres.sql
+--     sqlite3 Nombres.bd < WelviVo/BD/Nombres.sql
 --     sqlite3 Nombres.bd < stubs/WelviVoWS/datos/Nombres.sql
 -- Nodo = clase_id de Clases o ClasesPrevistas en stubs/WelviVoWS/datos/Identificacion.sql.
 -- UsadoEn es el país o la región donde se usa el nombre; Lengua, el idioma del nombre.

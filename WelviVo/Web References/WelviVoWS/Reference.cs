@@ -9,7 +9,7 @@ namespace WelviVo.WelviVoWS {
     
     /// <summary>
     /// Proxy del servicio web de soporte remoto WelviVoWS.asmx (referencia web del programa). Los
-    /// archivos se devuelven con el tipo compartido isrArchivoSoporteRemoto de 002_WelviVoSoporteRemoto
+    /// archivos se devuelven con el tipo compartido isrArchivoSoporteRemoto de WelviVo/SoporteRemoto
     /// y el tipo de archivo viaja como el valor entero de isrTipoArchivo.
     /// </summary>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
