@@ -63,7 +63,7 @@ namespace WelviVo.Formularios
         // Gestiona las medidas necesarias para la identificación del espécimen en curso.
         private DataTable MedidasNecesarias = new System.Data.DataTable("MedidasNecesarias");
         // Identificación del nodo asociado.
-        private LinkLabel[] NivelesIdentificados = new LinkLabel[4];
+        private LinkLabel[] NivelesIdentificados = new LinkLabel[Definicion.NivelMaximoClasificacion];
         // Medida en curso asociada al puerto COM.
         StringBuilder m_strbMedidadPuertoCalibreEnCurso = new StringBuilder(string.Empty);
         // Parámetros asociados al origen calibre introducido por el usuario (cajón o puerto serie).
@@ -415,7 +415,7 @@ namespace WelviVo.Formularios
             IdentificacionPez = new IdentificarPez(scnIdentificacion);
 
             // Inicializa los nodos identificados en bloco.
-            for (int i = 0; i < 4; i++) NivelIdentificado(i, 0);
+            for (int i = 0; i < Definicion.NivelMaximoClasificacion; i++) NivelIdentificado(i, 0);
 
             // Inicializa la selección del nodo de identificación.
             InicializaSeleccion();

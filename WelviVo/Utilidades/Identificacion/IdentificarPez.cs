@@ -174,10 +174,10 @@ namespace WelviVo.Utilidades.Identificacion
             MedidasProporcionadas = new Hashtable(50);
             // Seed the reference length with 1.0 so that dividing by it works before measurement 1
             // arrives.
-            MedidasProporcionadas[1] = 1.0;
+            MedidasProporcionadas[Definicion.MedidaProporcionada] = 1.0;
             ClasesPosibles = new Hashtable(10);
 
-            _NivelesIdentificados = new int[4];
+            _NivelesIdentificados = new int[Definicion.NivelMaximoClasificacion];
             _NivelActual = 0;
 
             scmPosibles = new SQLiteCommand("SELECT clase_id,interseccion FROM Clases WHERE madre_id=@madre_id",
@@ -199,13 +199,13 @@ namespace WelviVo.Utilidades.Identificacion
 
         public void Medicion(int MedidaId, double Valor)
         {
-            if (MedidaId != 1)
+            if (MedidaId != Definicion.MedidaProporcionada)
             {
                 // Every measurement other than 1 is stored as a fraction of measurement 1.
                 // Measurement 1 must therefore be given first: until then the divisor is the 1.0
                 // set in the constructor and the value is stored unscaled. Example: a reference of
                 // 20.0 and a value of 5.0 store 0.25.
-                Valor /= (double)MedidasProporcionadas[1];
+                Valor /= (double)MedidasProporcionadas[Definicion.MedidaProporcionada];
             }
             MedidasProporcionadas[MedidaId] = Valor;
         }
@@ -719,7 +719,7 @@ namespace WelviVo.Utilidades.Identificacion
             _NivelActual = intCodigoNivelForzado;
             _NivelesIdentificados[_NivelActual] = intCodigoClaseForzada;
 
-            for (Int32 i = intCodigoNivelForzado + 1; i < 4; i++)
+            for (Int32 i = intCodigoNivelForzado + 1; i < Definicion.NivelMaximoClasificacion; i++)
             {
                 _NivelesIdentificados[i] = 0;
             }

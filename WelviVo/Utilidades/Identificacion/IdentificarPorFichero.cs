@@ -346,14 +346,14 @@ namespace WelviVo.Utilidades.Identificacion
                 // divisor stays 1 and values pass through unscaled. For example, M1 = 150 and M5 =
                 // 30 store 0.2 for M5.
                 double dblUnidadesMedida = 1;
-                if (strMedidas[(int)m_htArchivoEntradaPosicionMedidas[1]].Length > 0)
+                if (strMedidas[(int)m_htArchivoEntradaPosicionMedidas[Definicion.MedidaProporcionada]].Length > 0)
                 {
                     Double dblTest;
                     // TryParse uses the current culture as a gate. The stored value comes from
                     // FromString, which reads the text as Spanish.
-                    if (Double.TryParse(strMedidas[(int)m_htArchivoEntradaPosicionMedidas[1]], out dblTest))
+                    if (Double.TryParse(strMedidas[(int)m_htArchivoEntradaPosicionMedidas[Definicion.MedidaProporcionada]], out dblTest))
                     {
-                        dblUnidadesMedida = MedidaValor.FromString(strMedidas[(int)m_htArchivoEntradaPosicionMedidas[1]]);
+                        dblUnidadesMedida = MedidaValor.FromString(strMedidas[(int)m_htArchivoEntradaPosicionMedidas[Definicion.MedidaProporcionada]]);
                     }
                 }
 
