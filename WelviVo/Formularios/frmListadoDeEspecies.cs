@@ -702,7 +702,7 @@ namespace WelviVo.Formularios
         /// Returns one flag each for Fishbase, IUCN, FAO and PDF, using the same prefix lengths as
         /// NodoInformacion.
         /// </summary>
-        public bool[] HasLinks(long i)
+        public bool[] HasLinks(long ClaseId)
         {
             bool[] bolArr = new Boolean[4];
             bolArr[0] = false;
@@ -710,12 +710,12 @@ namespace WelviVo.Formularios
             bolArr[2] = false;
             bolArr[3] = false;
 
-            if (i == 1114)
+            if (ClaseId == 1114)
             {
                 Console.WriteLine("Stop");
             }
 
-            SQLiteDataReader clsNodosDR = GestorSQL.InformacionNodoDR((int)i);
+            SQLiteDataReader clsNodosDR = GestorSQL.InformacionNodoDR((int)ClaseId);
 
             if ((clsNodosDR != null))
             {
@@ -779,7 +779,7 @@ namespace WelviVo.Formularios
         /// NumberItems is the result-set size; over 200 rows only flag [0] is set, so the file and
         /// database checks are skipped and no icons are drawn.
         /// </summary>
-        private bool[] HasItems(int NumberItems, String Text, long l)
+        private bool[] HasItems(int NumberItems, String Text, long ClaseId)
         {
             // Devuelve el tipo de elemento que muestra
             // [0] -> Sobrecargado
@@ -806,7 +806,7 @@ namespace WelviVo.Formularios
             if (HasMap(Text) == true) bolArr[2] = true; else bolArr[2] = false;
 
             // Enlaces incluidos
-            bool[] links = HasLinks(l);
+            bool[] links = HasLinks(ClaseId);
             if (links[0] == true) bolArr[3] = true; else bolArr[3] = false;
             if (links[1] == true) bolArr[4] = true; else bolArr[4] = false;
             if (links[2] == true) bolArr[5] = true; else bolArr[5] = false;
