@@ -330,7 +330,7 @@ namespace WelviVo.Formularios
                             blnReintentar = true;
                         }
                     }
-                    while (blnReintentar && intIntentos++ < 100);
+                    while (blnReintentar && intIntentos++ < CriptoFichero.IntentosBorradoTemporal);
                 }
                 // The cursor is reset whenever there was a previous location, even when no wait
                 // cursor was set.

@@ -153,7 +153,7 @@ namespace WelviVo.Formularios
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
                     // Espera hasta que esté liberado el fichero
-                    while (bolFocoEliminado && intIntentos++ < 100)
+                    while (bolFocoEliminado && intIntentos++ < CriptoFichero.IntentosBorradoTemporal)
                     {
                         // File.Delete throws while the file is still open, so this retries until
                         // the delete succeeds; Application.DoEvents lets the form keep processing

@@ -178,7 +178,7 @@ namespace WelviVo.Formularios
 					// The delete is retried, pumping messages between attempts so the picture box
 					// can release its hold on the file. If the file stays locked, it gives up after
 					// a limited number of attempts and the wait cursor is restored.
-					while (bReintentar && intIntentos++ < 100)
+					while (bReintentar && intIntentos++ < CriptoFichero.IntentosBorradoTemporal)
 					{
 						try 
 						{

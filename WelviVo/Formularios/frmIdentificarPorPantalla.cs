@@ -884,7 +884,7 @@ namespace WelviVo.Formularios
                     this.Cursor = Cursors.WaitCursor;
 
                     // Bucle de espera al borrado de la imagen, con un número limitado de intentos.
-                    while (bolEsperar && intIntentos++ < 100)
+                    while (bolEsperar && intIntentos++ < CriptoFichero.IntentosBorradoTemporal)
                     {
                         // Intenta borrar la imagen temporal.
                         try
@@ -963,7 +963,7 @@ namespace WelviVo.Formularios
                     this.Cursor = Cursors.WaitCursor;
 
                     // Bucle de espera al borrado de la imagen, con un número limitado de intentos.
-                    while (bolEsperar && intIntentos++ < 100)
+                    while (bolEsperar && intIntentos++ < CriptoFichero.IntentosBorradoTemporal)
                     {
                         // Intenta borrar la imagen temporal.
                         try

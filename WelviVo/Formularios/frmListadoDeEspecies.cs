@@ -401,7 +401,7 @@ namespace WelviVo.Formularios
 					Cursor = Cursors.WaitCursor;
 					// The delete is retried with DoEvents, and a file that can never be deleted
 					// is given up after a limited number of attempts.
-					while (boolFichero && intIntentos++ < 100)
+					while (boolFichero && intIntentos++ < CriptoFichero.IntentosBorradoTemporal)
 					{
 						try
 						{

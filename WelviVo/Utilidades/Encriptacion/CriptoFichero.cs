@@ -15,6 +15,8 @@ namespace WelviVo.Utilidades.Encriptacion
         private static byte[] Secreta = Encoding.UTF8.GetBytes("<CLAVE_SECRETA>".PadRight(16).Substring(0, 16));
         //Tamaño del Buffer de lectura/escritura
         private static int BufferBytes = 1024 * 100; //100 K
+        //Intentos de borrado de una copia temporal desencriptada que sigue en uso
+        public const int IntentosBorradoTemporal = 100;
 
         /// <summary>
         /// Encriptas the specified original.
