@@ -104,16 +104,8 @@ namespace WelviVo.Utilidades.Imagen
             
             // The keys are copied first, so reassigning values does not disturb the enumeration
             // and every entry is rescaled on each call.
-            try
-            {
-
-                foreach (int MedidaId in new ArrayList(MedidasMarcadas.Keys))
-                    MedidasMarcadas[MedidaId] = new MedidaMarca(MedidaId, Imagen.Width - MargenAncho, Imagen.Height - MargenAlto);
-            }
-            catch (InvalidOperationException)
-            {
-                // Noop - En lugar de controlar las medidas actualizables y volver al metodo, las dejamos caer en la EX
-            }
+            foreach (int MedidaId in new ArrayList(MedidasMarcadas.Keys))
+                MedidasMarcadas[MedidaId] = new MedidaMarca(MedidaId, Imagen.Width - MargenAncho, Imagen.Height - MargenAlto);
 
             // Sets the pen width to 1% of the control's shorter side, using the control's own
             // ratio rather than the image's.
