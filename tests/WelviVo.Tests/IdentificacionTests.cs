@@ -109,24 +109,30 @@ INSERT INTO MedidasIdentificacion (clase_id, medida_id, ecuacion, media, desviac
             CrearModelo();
             bool bolCalibre = Settings.Default.HabilitarCalibre;
             Settings.Default.HabilitarCalibre = false;
-            using (frmIdentificarPorPantalla formulario = new frmIdentificarPorPantalla())
+            try
             {
-                formulario.Show();
-                DataGridView rejilla = Campo<DataGridView>(formulario, "dgrMedidas");
-                Func<int, DataGridViewCell> valor = intMedida => rejilla.Rows.Cast<DataGridViewRow>()
-                    .Single(f => (int)f.Cells["medida_id"].Value == intMedida).Cells["valor"];
-                Assert.Equal((double)MedidaValor.ValorInicio, valor(Definicion.MedidaProporcionada).Value);
+                using (frmIdentificarPorPantalla formulario = new frmIdentificarPorPantalla())
+                {
+                    formulario.Show();
+                    DataGridView rejilla = Campo<DataGridView>(formulario, "dgrMedidas");
+                    Func<int, DataGridViewCell> valor = intMedida => rejilla.Rows.Cast<DataGridViewRow>()
+                        .Single(f => (int)f.Cells["medida_id"].Value == intMedida).Cells["valor"];
+                    Assert.Equal((double)MedidaValor.ValorInicio, valor(Definicion.MedidaProporcionada).Value);
 
-                valor(2).Value = 20d;
-                Campo<Button>(formulario, "btnIdentificar").PerformClick();
-                Assert.Equal(0, formulario.IdentificacionPez.NivelActual);
+                    valor(2).Value = 20d;
+                    Campo<Button>(formulario, "btnIdentificar").PerformClick();
+                    Assert.Equal(0, formulario.IdentificacionPez.NivelActual);
 
-                valor(Definicion.MedidaProporcionada).Value = 200d;
-                Campo<Button>(formulario, "btnIdentificar").PerformClick();
-                Assert.Equal(1, formulario.IdentificacionPez.NivelesIdentificados[0]);
-                Assert.Equal(1, formulario.IdentificacionPez.NivelActual);
+                    valor(Definicion.MedidaProporcionada).Value = 200d;
+                    Campo<Button>(formulario, "btnIdentificar").PerformClick();
+                    Assert.Equal(1, formulario.IdentificacionPez.NivelesIdentificados[0]);
+                    Assert.Equal(1, formulario.IdentificacionPez.NivelActual);
+                }
             }
-            Settings.Default.HabilitarCalibre = bolCalibre;
+            finally
+            {
+                Settings.Default.HabilitarCalibre = bolCalibre;
+            }
         }
 
         /// <summary>
