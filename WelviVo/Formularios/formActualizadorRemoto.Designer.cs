@@ -57,6 +57,7 @@ namespace WelviVo.Formularios
             this.comboboxIdioma = new System.Windows.Forms.ComboBox();
             this.labelFiltroTipoArchivo = new System.Windows.Forms.Label();
             this.buttonCargarDatosServidor = new System.Windows.Forms.Button();
+            this.checkboxRespetarModificacionesLocales = new System.Windows.Forms.CheckBox();
             this.comboboxTipoArchivo = new System.Windows.Forms.ComboBox();
             this.buttonCerrar = new System.Windows.Forms.Button();
             this.buttonActualizarTodo = new System.Windows.Forms.Button();
@@ -271,6 +272,7 @@ namespace WelviVo.Formularios
             this.groupboxFiltro.Controls.Add(this.labelFiltroIdioma);
             this.groupboxFiltro.Controls.Add(this.comboboxIdioma);
             this.groupboxFiltro.Controls.Add(this.labelFiltroTipoArchivo);
+            this.groupboxFiltro.Controls.Add(this.checkboxRespetarModificacionesLocales);
             this.groupboxFiltro.Controls.Add(this.buttonCargarDatosServidor);
             this.groupboxFiltro.Controls.Add(this.comboboxTipoArchivo);
             this.groupboxFiltro.Name = "groupboxFiltro";
@@ -307,6 +309,16 @@ namespace WelviVo.Formularios
             this.buttonCargarDatosServidor.Name = "buttonCargarDatosServidor";
             this.buttonCargarDatosServidor.UseVisualStyleBackColor = true;
             this.buttonCargarDatosServidor.Click += new System.EventHandler(this.buttonCargarDatosServidor_Click);
+            // 
+            // checkboxRespetarModificacionesLocales
+            // 
+            resources.ApplyResources(this.checkboxRespetarModificacionesLocales, "checkboxRespetarModificacionesLocales");
+            this.checkboxRespetarModificacionesLocales.Checked = true;
+            this.checkboxRespetarModificacionesLocales.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkboxRespetarModificacionesLocales.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.checkboxRespetarModificacionesLocales.Name = "checkboxRespetarModificacionesLocales";
+            this.checkboxRespetarModificacionesLocales.UseVisualStyleBackColor = true;
+            this.checkboxRespetarModificacionesLocales.CheckedChanged += new System.EventHandler(this.checkboxRespetarModificacionesLocales_CheckedChanged);
             // 
             // comboboxTipoArchivo
             // 
@@ -402,6 +414,7 @@ namespace WelviVo.Formularios
         private System.Windows.Forms.Button buttonCerrar;
         private System.Windows.Forms.GroupBox groupboxFiltro;
         private System.Windows.Forms.Button buttonCargarDatosServidor;
+        private System.Windows.Forms.CheckBox checkboxRespetarModificacionesLocales;
         private System.Windows.Forms.Label labelFiltroTipoArchivo;
         private System.Windows.Forms.Label labelFiltroIdioma;
         private System.Windows.Forms.ComboBox comboboxIdioma;

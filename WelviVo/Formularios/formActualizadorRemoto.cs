@@ -412,12 +412,14 @@ namespace WelviVo.Formularios
                             // Comprobamos la fecha de modificación
                             FileInfo fifActualizacion = new FileInfo(strRutaLocal);
                             // Both sides are compared in UTC so local time zone differences do not
-                            // matter. A local copy is listed only when its last write is strictly
-                            // older than the remote modification date; an equal or newer local
-                            // file is left alone.
-                            if (fifActualizacion.LastWriteTimeUtc < DateTime.Parse(dtrArchivoActualizacion["FechaModificacionArchivo"].ToString()).ToUniversalTime())
+                            // matter. A local copy is listed when its last write is strictly older
+                            // than the remote modification date; an equal file is left alone, and a
+                            // newer one too while local modifications are respected.
+                            DateTime datFechaRemota = DateTime.Parse(dtrArchivoActualizacion["FechaModificacionArchivo"].ToString()).ToUniversalTime();
+                            if ((fifActualizacion.LastWriteTimeUtc < datFechaRemota)
+                                || (!checkboxRespetarModificacionesLocales.Checked && (fifActualizacion.LastWriteTimeUtc > datFechaRemota)))
                             {
-                                // El fichero es más antiguo que el indicado en la actualización
+                                // El fichero es más antiguo que el indicado en la actualización, o más nuevo sin respetar las modificaciones locales
                                 bolActualizar = true;
                             }
                         }
