@@ -223,6 +223,9 @@ namespace WelviVo.Formularios
                     //Crea la instancia del thread dedicado a la comparación de versiones para la actualización
                     m_procesoActualizacionRemota = new System.Threading.Thread(comandoRemoto.ActualizacionAutomatica);
 
+                    //En segundo plano: el proceso no espera al thread al cerrarse el formulario principal
+                    m_procesoActualizacionRemota.IsBackground = true;
+
                     //Arranca el proceso de comparación
                     m_procesoActualizacionRemota.Start();
 
