@@ -1199,11 +1199,12 @@ namespace WelviVo.Formularios
                 }
                 String strCalibre = m_strbMedidadPuertoCalibreEnCurso.ToString();
                 // The trailing "\r" is dropped and only the last six characters are kept. For
-                // example, "xx012.34\r" becomes "012.34", and the replace below turns it into
-                // "012,34". A reading shorter than six characters makes Substring throw.
+                // example, "xx012.34\r" becomes "012.34", and the replace below turns its point into
+                // the current culture's decimal separator ("012,34" in Spanish). A reading shorter
+                // than six characters makes Substring throw.
                 strCalibre = strCalibre.Remove(strCalibre.Length - 1);
                 strCalibre = strCalibre.Substring(strCalibre.Length - 6);
-                strCalibre = strCalibre.Replace(".", ",");
+                strCalibre = strCalibre.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                 
                 // The sum is parsed with the current culture and shown with one or two decimals.
                 // For example, 10 + 2.345 is shown as "12.35".

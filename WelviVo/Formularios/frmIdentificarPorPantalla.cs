@@ -1762,16 +1762,16 @@ namespace WelviVo.Formularios
                 strValorMedido = strValorMedido.Remove(strValorMedido.Length - 1);
                 // Only the last six characters are kept as the number, so the frame must carry at
                 // least six characters before the carriage return. Example: "12.345\r" becomes
-                // "12.345", then "12,345" after the replace below.
+                // "12.345", then "12,345" under a Spanish culture after the replace below.
                 strValorMedido = strValorMedido.Substring(strValorMedido.Length - 6);
 
-                // Cambia el separador decimal por comas.
-                strValorMedido = strValorMedido.Replace(".", ",");
+                // Cambia el punto decimal por el separador decimal de la cultura actual.
+                strValorMedido = strValorMedido.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
                 // Toma el valor.
                 dgrMedidas.BeginEdit(true);
-                // Parsing after the dot-to-comma replace relies on a culture whose decimal
-                // separator is a comma. In summing mode the new reading is added to the existing
+                // The replace above gives the reading the current culture's decimal separator,
+                // which double.Parse expects. In summing mode the new reading is added to the existing
                 // cell value, and a pending marker counts as zero. Example: cell 10,00 plus
                 // reading "02,500" gives 12,50.
                 dgrMedidas.CurrentCell.Value = string.Format("{0:" + MedidaValor.Formato + "}", dblValor + double.Parse(strValorMedido));
@@ -2113,9 +2113,9 @@ namespace WelviVo.Formularios
             {
                 // Convierte el valor del cliente en "double".
                 double dblValorConvertido;
-                // Dots become commas before parsing with the local format, so both "12.5" and
-                // "12,5" are read as twelve and a half.
-                if (double.TryParse(e.Value.ToString().Replace(".", ","), NumberStyles.Number, MedidaValor.FormatoLocal, out dblValorConvertido))
+                // Dots become the local decimal separator before parsing with the local format, so
+                // "12.5" is read as twelve and a half, and so is "12,5" where the comma is decimal.
+                if (double.TryParse(e.Value.ToString().Replace(".", MedidaValor.FormatoLocal.NumberDecimalSeparator), NumberStyles.Number, MedidaValor.FormatoLocal, out dblValorConvertido))
                 {
                     // Comprueba si tiene activada la suma de valores.
                     if (checkboxSumarValoresPuerto.Checked)

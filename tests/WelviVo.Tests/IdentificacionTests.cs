@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -132,6 +133,47 @@ INSERT INTO MedidasIdentificacion (clase_id, medida_id, ecuacion, media, desviac
             finally
             {
                 Settings.Default.HabilitarCalibre = bolCalibre;
+            }
+        }
+
+        /// <summary>
+        /// Con una cultura de punto decimal, la trama del calibre "012.34" se toma como 12,34 en la celda de M1.
+        /// </summary>
+        [Fact]
+        public void J15_LecturaDelCalibreConCulturaDePuntoDecimalEsLaMedidaLeida()
+        {
+            CrearModelo();
+            bool bolCalibre = Settings.Default.HabilitarCalibre;
+            CultureInfo culturaPrevia = Thread.CurrentThread.CurrentCulture;
+            Settings.Default.HabilitarCalibre = false;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (frmIdentificarPorPantalla formulario = new frmIdentificarPorPantalla())
+                {
+                    formulario.Show();
+                    DataGridView rejilla = Campo<DataGridView>(formulario, "dgrMedidas");
+                    DataGridViewCell m1 = rejilla.Rows.Cast<DataGridViewRow>()
+                        .Single(f => (int)f.Cells["medida_id"].Value == Definicion.MedidaProporcionada).Cells["valor"];
+                    rejilla.CurrentCell = m1;
+                    // Sumando lecturas la celda no cambia: un valor mal leído no llega a confirmarse (abriría un aviso).
+                    Campo<CheckBox>(formulario, "checkboxSumarValoresPuerto").Checked = true;
+
+                    typeof(frmIdentificarPorPantalla).GetField("m_strbMedidadPuertoCalibreEnCurso", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(formulario, new StringBuilder("xx012.34\r"));
+                    typeof(frmIdentificarPorPantalla).GetMethod("ProcesaLecturaPuertoCalibre", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(formulario, null);
+
+                    // La edición que abre la lectura se anula antes de cerrar, por la misma razón.
+                    string strLeido = m1.Value.ToString();
+                    rejilla.CancelEdit();
+                    Assert.Equal(12.34, double.Parse(strLeido));
+                }
+            }
+            finally
+            {
+                Settings.Default.HabilitarCalibre = bolCalibre;
+                Thread.CurrentThread.CurrentCulture = culturaPrevia;
             }
         }
 

@@ -236,6 +236,23 @@ namespace WelviVo.Tests
             Assert.Equal(12.5, rejilla.Rows[0].Cells[1].Value);
         }
 
+        [Fact]
+        public void LecturaDelCalibreConCulturaDePuntoDecimalEsLaMedidaLeida()
+        {
+            // Programa arrancado con una cultura cuyo separador decimal es el punto.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            MedidaValor.FormatoLocal = Thread.CurrentThread.CurrentCulture.NumberFormat;
+            formEditorIndividuos hoja = HojaNueva(Plantilla("Una", "M1\tUno\t" + ImagenM1));
+            DataGridView rejilla = Campo<DataGridView>(hoja, "datagridviewIndividuos");
+            rejilla.CurrentCell = rejilla.Rows[0].Cells[1];
+
+            // Trama del calibre: "012.34" y retorno de carro.
+            typeof(formEditorIndividuos).GetField("m_strbMedidadPuertoCalibreEnCurso", Privado).SetValue(hoja, new StringBuilder("xx012.34\r"));
+            typeof(formEditorIndividuos).GetMethod("ProcesaLecturaPuertoCalibre", Privado).Invoke(hoja, null);
+
+            Assert.Equal("12.34", rejilla.Rows[0].Cells[1].Value);
+        }
+
         // ---- Reglas de J12: deshacer ----
 
         [Fact]
