@@ -503,9 +503,11 @@ namespace WelviVo.Formularios
                                         if (htCabeceras.Contains(dgvc.HeaderText))
                                         {
                                             // The stored header position indexes straight into the
-                                            // row's fields. A row with fewer fields than the
-                                            // header line makes this lookup throw.
-                                            if ((alistMedidas[int.Parse(htCabeceras[dgvc.HeaderText].ToString())]
+                                            // row's fields. A field missing from a row with fewer
+                                            // fields than the header line is left empty.
+                                            if ((int.Parse(htCabeceras[dgvc.HeaderText].ToString()) < alistMedidas.Count)
+                                                &&
+                                                (alistMedidas[int.Parse(htCabeceras[dgvc.HeaderText].ToString())]
                                                 != null)
                                                 &&
                                                 (alistMedidas[int.Parse(htCabeceras[dgvc.HeaderText].ToString())]
@@ -1546,11 +1548,13 @@ namespace WelviVo.Formularios
                     if (!NuevoArchivo || (textboxNombreArchivo.Text.Length > 0))
                     {
                         GuardarDatosArchivo(false);
-                        if (serialportRegistro.IsOpen == true)
+                        // If the folder dialog was cancelled the new file is still unsaved, and
+                        // the form stays open with its data.
+                        e.Cancel = NuevoArchivo;
+                        if (!e.Cancel && (serialportRegistro.IsOpen == true))
                         {
                             serialportRegistro.Close();
                         }
-                        e.Cancel = false;
                     }
                     else
                     {

@@ -207,6 +207,41 @@ namespace WelviVo.Tests
             Assert.Equal(new object[] { "A", m1, m2, m3 }, Fila(Campo<DataGridView>(hoja, "datagridviewIndividuos"), 0));
         }
 
+        [Fact]
+        public void LineaConMenosCamposQueLaCabeceraSeCargaConLasMedidasQueFaltanVacias()
+        {
+            string plantilla = Plantilla("Dos", "M1\tUno\t" + ImagenM1, "M2\tDos\t" + ImagenM1);
+            // Línea editada fuera del programa: sin el tabulador final de M2.
+            string archivo = Individuos(plantilla, "Código\tM1\tM2", "A\t1", "B\t2\t3");
+
+            List<string> avisos;
+            formEditorIndividuos hoja = Abrir(archivo, out avisos);
+
+            DataGridView rejilla = Campo<DataGridView>(hoja, "datagridviewIndividuos");
+            Assert.Equal(new object[] { "A", "1,00", "" }, Fila(rejilla, 0));
+            Assert.Equal(new object[] { "B", "2,00", "3,00" }, Fila(rejilla, 1));
+        }
+
+        // ---- Reglas de J11/J12: cerrar con cambios pendientes ----
+
+        [Fact]
+        public void CerrarLaHojaNuevaCancelandoLaCarpetaNoLaCierraNiGuarda()
+        {
+            formEditorIndividuos hoja = HojaNueva(Plantilla("Una", "M1\tUno\t" + ImagenM1));
+            DataGridView rejilla = Campo<DataGridView>(hoja, "datagridviewIndividuos");
+            Teclear(rejilla, 0, 1, "10");
+            Campo<TextBox>(hoja, "textboxNombreArchivo").Text = "Lance9";
+            Assert.True(hoja.EstatusPendienteGuardar);
+
+            // "¿Guardar los cambios?" Sí; en el cuadro de la carpeta, Cancelar.
+            Modales(() => hoja.Close(), ventana => ventana.GetType().GetField("msgbox_text", Privado) != null ? DialogResult.Yes : DialogResult.Cancel);
+
+            Assert.False(hoja.IsDisposed);
+            Assert.True(hoja.Visible);
+            Assert.Equal(10.0, rejilla.Rows[0].Cells[1].Value);
+            Assert.False(File.Exists(Path.Combine(m_carpeta, "Lance9.ipf")));
+        }
+
         // ---- Reglas de J12: números de la rejilla (CellParsing) ----
 
         [Theory]
